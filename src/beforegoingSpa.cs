@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the spa cost notice at this object's screen position, unless the scene is marked as
+/// changed.
+/// </summary>
+public class beforegoingSpa : MonoBehaviour
+{
+    public GUIStyle bubbleStyle;
+
+    private Color fontColor;
+
+    private int fontSize = 40;
+
+    private string _bubbleTxt;
+
+    private Vector2 rectPosition;
+
+    public bool eventSuccess = true;
+
+    void Awake()
+    {
+        fontColor.r = 0xf4;
+        fontColor.g = 0xe5;
+        fontColor.b = 0x20;
+        fontColor.a = 0xff;
+        bubbleStyle.normal.textColor = fontColor;
+
+        _bubbleTxt = "Going To Spa will \n\ncost you 200 coins";
+    }
+
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+
+    void OnGUI()
+    {
+        rectPosition = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+        bubbleStyle.fontSize = Mathf.FloorToInt(AppController.getMWidth(fontSize));
+        
+        if (!AppController.isceneChanged)
+        {
+            // Screen y is flipped because GUI coordinates start at the top edge.
+            GUI.Label(new Rect(rectPosition.x, Screen.height - rectPosition.y, 0, 0), _bubbleTxt, bubbleStyle);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using UnityEngine;
+
+/// <summary>
+/// Wardrobe-full bubble.
+/// </summary>
+public class dialogebox6 : MonoBehaviour
+{
+    public GUIStyle bubbleStyle;
+
+    private Color fontColor;
+
+    private int fontSize = 50;
+
+    public string _bubbleTxt;
+
+    private Vector2 rectPosition;
+
+    public bool iscoinsdb;
+
+    public bool isCongDB;
+
+    void Awake()
+    {
+        fontColor.r = 0xf4;
+        fontColor.g = 0xe5;
+        fontColor.b = 0x20;
+        fontColor.a = 0xff;
+        bubbleStyle.normal.textColor = fontColor;
+
+        _bubbleTxt = "You dont have enough \n\nspace in your wardrobe ";
+    }
+
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+
+    void OnGUI()
+    {
+        rectPosition = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+        bubbleStyle.fontSize = Mathf.FloorToInt(AppController.getMWidth(fontSize));
+
+        // With isCongDB the text shows whatever lessPace is, 330 reference pixels to the left.
+        // Otherwise it shows only while lessPace is set.
+        if (isCongDB && !AppController.isceneChanged)
+        {
+			GUI.Label(new Rect(rectPosition.x - AppController.getMWidth(330), Screen.height - rectPosition.y, 0, 0), _bubbleTxt, bubbleStyle);
+		}
+		else if ( AppController.lessPace && !AppController.isceneChanged)
+        {
+			GUI.Label(new Rect(rectPosition.x, Screen.height - rectPosition.y, 0, 0), _bubbleTxt, bubbleStyle);
+		}
+
+    }
+
+}
