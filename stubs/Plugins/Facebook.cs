@@ -87,6 +87,13 @@ public static class FB
 	/// <summary>Graph API queries asked for; there is no network to answer them.</summary>
 	public static readonly List<string> Queries = new List<string> ();
 
+	internal static void Forget ()
+	{
+		IsLoggedIn = false;
+		LastAppRequest = null;
+		Queries.Clear ();
+	}
+
 	public static void Init (Facebook.InitDelegate onInitComplete, Facebook.HideUnityDelegate onHideUnity)
 	{
 		onInitComplete ();

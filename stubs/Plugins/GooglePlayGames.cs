@@ -9,7 +9,7 @@ namespace GooglePlayGames
 {
 	public class PlayGamesPlatform : ISocialPlatform, ILocalUser
 	{
-		private static PlayGamesPlatform instance;
+		internal static PlayGamesPlatform instance;
 		private bool signedIn;
 
 		/// <summary>What the service holds: achievement id to progress.</summary>

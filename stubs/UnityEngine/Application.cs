@@ -52,7 +52,9 @@ namespace UnityEngine
 			public Dictionary<string, string> Strings { get; set; } = new Dictionary<string, string> ();
 		}
 
-		static Store store = new Store ();
+		static Store store;
+
+		static Store Data { get { if (store == null) Load (); return store; } }
 
 		static string FilePath { get { return Path.Combine (Engine.DataRoot, "playerprefs.json"); } }
 
@@ -63,7 +65,7 @@ namespace UnityEngine
 
 		public static bool HasKey (string key)
 		{
-			return store.Ints.ContainsKey (key) || store.Strings.ContainsKey (key);
+			return Data.Ints.ContainsKey (key) || Data.Strings.ContainsKey (key);
 		}
 
 		public static int GetInt (string key)
@@ -73,24 +75,24 @@ namespace UnityEngine
 
 		public static int GetInt (string key, int defaultValue)
 		{
-			return store.Ints.TryGetValue (key, out int value) ? value : defaultValue;
+			return Data.Ints.TryGetValue (key, out int value) ? value : defaultValue;
 		}
 
 		public static void SetInt (string key, int value)
 		{
-			store.Strings.Remove (key);
-			store.Ints [key] = value;
+			Data.Strings.Remove (key);
+			Data.Ints [key] = value;
 		}
 
 		public static string GetString (string key)
 		{
-			return store.Strings.TryGetValue (key, out string value) ? value : "";
+			return Data.Strings.TryGetValue (key, out string value) ? value : "";
 		}
 
 		public static void SetString (string key, string value)
 		{
-			store.Ints.Remove (key);
-			store.Strings [key] = value;
+			Data.Ints.Remove (key);
+			Data.Strings [key] = value;
 		}
 
 		public static void DeleteAll ()
@@ -101,7 +103,7 @@ namespace UnityEngine
 		public static void Save ()
 		{
 			Directory.CreateDirectory (Engine.DataRoot);
-			File.WriteAllText (FilePath, JsonSerializer.Serialize (store));
+			File.WriteAllText (FilePath, JsonSerializer.Serialize (Data));
 		}
 	}
 

@@ -73,6 +73,13 @@ namespace UnityEngine
 			Screen.width = 1280;
 			Screen.height = 720;
 			AndroidJavaObject.Calls.Clear ();
+			Debug.Errors.Clear ();
+			Social.Active = new UnityEngine.SocialPlatforms.Local ();
+			GooglePlayGames.PlayGamesPlatform.instance = null;
+			FB.Forget ();
+			ChartboostSDK.Chartboost.interstitialsShown = 0;
+			GoogleAnalytics.GAActivity.Calls.Clear ();
+			OnePF.OpenIAB.SetPayingForTests (false);
 			DataRoot = root;
 		}
 
