@@ -466,8 +466,8 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 		}
 		maskedSpriteTexture.SetPixels (0, 0, originalSpriteTexture.width, originalSpriteTexture.height, colorsToApply);
 		
-		// Every call adds all five fingers' sums on top of totalSuns, so a repeat call counts
-		// earlier fingers again.
+		// totalSuns is the sum over the five fingers, so a repeat call counts each finger once.
+		AppController.totalSuns=0;
 		for(int i=0;i<5;i++){
 			AppController.totalSuns+=AppController.sunOnFinger[i];
 			AppController.totalSuns+=AppController.trendOnFinger[i];

@@ -39,7 +39,18 @@ public class alleventsName : MonoBehaviour
 
     public static ArrayList suns;
 
-    public static ArrayList diamonds;
+    /// <summary>
+    /// An event's diamond requirement is its sun requirement: event × 5 + 5.
+    /// </summary>
+    public static ArrayList diamonds = eventDiamonds();
+
+    static ArrayList eventDiamonds()
+    {
+        ArrayList list = new ArrayList();
+        for (int i = 0; i < eventNames.Length; i++)
+            list.Add(i * 5 + 5);
+        return list;
+    }
 
     void Awake()
     {

@@ -19,7 +19,7 @@ public class confirmgoingSpa : MonoBehaviour {
 			// only at 200 coins or more.
 			AppController.No_Of_Coins-=200;
 
-			PlayerPrefs.SetInt("total Coins",AppController.No_Of_Coins);
+			PlayerPrefs.SetInt("totalCoins",AppController.No_Of_Coins);
 
 			AppController.isDialogue=false;
 			Application.LoadLevel(level);

@@ -9,8 +9,8 @@ public class setbg : MonoBehaviour {
 	
 	void OnEnable () {
 
-		// Reads picClicked on every enable, so it shows the latest value.
-		gameObject.GetComponent<SpriteRenderer> ().sprite = AppController.picClicked;
+		// Reads createdSprite on every enable, so it shows the latest photo.
+		gameObject.GetComponent<SpriteRenderer> ().sprite = AppController.createdSprite;
 	}
 
 	// Update is called once per frame
