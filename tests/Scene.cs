@@ -36,6 +36,7 @@ public abstract class Scene : IDisposable
 		cameraObject = new GameObject ("Main Camera") { tag = "MainCamera" };
 		cameraObject.AddComponent<Camera> ().aspect = 1.7777778f;
 		cameraObject.transform.position = new Vector3 (0f, 0f, -10f);
+		UnityEngine.Object.DontDestroyOnLoad (cameraObject);
 	}
 
 	/// <summary>The game's static state as the program starts, restored before each test.</summary>
@@ -91,6 +92,12 @@ public abstract class Scene : IDisposable
 		init?.Invoke (b);
 		go.SetActive (true);
 		return b;
+	}
+
+	/// <summary>A prefab: an Obj out of the scene, which Instantiate copies.</summary>
+	protected static GameObject Prefab (string name)
+	{
+		return Engine.Prefab (Obj (name));
 	}
 
 	protected static Vector2 Screen (Vector2 world)

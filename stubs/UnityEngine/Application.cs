@@ -95,11 +95,6 @@ namespace UnityEngine
 			Data.Strings [key] = value;
 		}
 
-		public static void DeleteAll ()
-		{
-			store = new Store ();
-		}
-
 		public static void Save ()
 		{
 			Directory.CreateDirectory (Engine.DataRoot);

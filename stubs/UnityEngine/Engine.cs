@@ -51,6 +51,20 @@ namespace UnityEngine
 			levels [level] = builder;
 		}
 
+		/// <summary>
+		/// Host: makes an object built inactive into a prefab, an asset out of the scene that
+		/// Instantiate copies as an active object.
+		/// </summary>
+		public static GameObject Prefab (GameObject go)
+		{
+			foreach (GameObject g in go.Hierarchy ().ToList ()) {
+				objects.Remove (g);
+				g.isAsset = true;
+			}
+			go.activeSelfValue = true;
+			return go;
+		}
+
 		/// <summary>Forgets every object, timer, level, resource and injected input, and uses a new data root.</summary>
 		public static void Reset (string root)
 		{

@@ -87,6 +87,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component> ();
 		internal bool activeSelfValue = true;
 		internal bool keptOnLoad;
+		internal bool isAsset;
 		private Transform transformValue;
 
 		public string tag = "Untagged";
@@ -108,7 +109,7 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy {
-			get { return activeSelfValue && !destroyed && (transformValue.parent == null || transformValue.parent.gameObject.activeInHierarchy); }
+			get { return activeSelfValue && !destroyed && !isAsset && (transformValue.parent == null || transformValue.parent.gameObject.activeInHierarchy); }
 		}
 
 		public Collider2D collider2D { get { return GetComponent<Collider2D> (); } }
