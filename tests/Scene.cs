@@ -119,6 +119,11 @@ public abstract class Scene : IDisposable
 		Click (c.transform.position);
 	}
 
+	protected static void Click (GameObject g)
+	{
+		Click (g.transform.position);
+	}
+
 	/// <summary>Presses at from, moves to to in steps frames, releases.</summary>
 	protected static void Drag (Vector2 from, Vector2 to, int steps = 5)
 	{
