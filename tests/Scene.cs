@@ -56,6 +56,13 @@ public abstract class Scene : IDisposable
 		Directory.Delete (root, true);
 	}
 
+	/// <summary>The splash screen's part: price tables and the first run's saves.</summary>
+	protected static void Launch ()
+	{
+		UnityEngine.Object.Destroy (Make<loadingtime> ("splash", 50f, 50f).gameObject);
+		Engine.Frame ();
+	}
+
 	/// <summary>A blank placeholder picture of one colour.</summary>
 	protected static Texture2D Blank (int width, int height, Color color)
 	{
@@ -71,7 +78,8 @@ public abstract class Scene : IDisposable
 
 	/// <summary>
 	/// An inactive object at (x, y) with a one-unit sprite and a box collider, so a test can add
-	/// components and set their fields before Awake, as a scene does.
+	/// components and set their fields before Awake, as a scene does. Under an inactive parent it
+	/// is active itself and waits for the parent.
 	/// </summary>
 	protected static GameObject Obj (string name, float x = 0f, float y = 0f, Transform parent = null)
 	{
@@ -81,6 +89,8 @@ public abstract class Scene : IDisposable
 		go.transform.position = new Vector3 (x, y, 0f);
 		go.AddComponent<SpriteRenderer> ().sprite = SpriteOf (Blank (100, 100, Color.white));
 		go.AddComponent<BoxCollider2D> ();
+		if (parent != null && !parent.gameObject.activeInHierarchy)
+			go.SetActive (true);
 		return go;
 	}
 
