@@ -1,0 +1,412 @@
+using System.Collections;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Section D: the makeup room.</summary>
+public class MakeupRoomTests : Scene
+{
+	static readonly string[] brandNames = { "nailAccessiories", "jewlery", "jessie", "tattoes", "sendy", "soreal", "vibrant", "popi", "nior", "cutenails", "neon", "bevlon", "trends", "superflow" };
+	static readonly Color pink = new Color (1f, 0.2f, 0.6f, 1f);
+
+	/// <summary>The application that opens over the room: the object emptyscript hands on as AppController.refrence.</summary>
+	GameObject Application (bool painting)
+	{
+		GameObject app = new GameObject ("application");
+		app.SetActive (false);
+		for (int i = 0; i < 5; i++)
+			new GameObject ("part" + i).transform.parent = app.transform;
+		new GameObject ("holder").transform.parent = app.transform.GetChild (4);
+		app.AddComponent<Rigidbody2D> ();
+		if (painting) {
+			setNailPolishColor colours = app.AddComponent<setNailPolishColor> ();
+			colours.sendy = new[] { Color.black, Color.black, pink };
+			colours.nior = new[] { Blank (40, 40, Color.clear), Blank (40, 40, new Color (0f, 0f, 1f, 1f)) };
+			colours.brushSizes = new[] { Blank (2, 2, Color.white), Blank (4, 4, Color.white), Blank (6, 6, Color.white) };
+		}
+		Make<emptyscript> ("room", 50f, 50f, e => e.refrence2 = app);
+		return app;
+	}
+
+	/// <summary>Ten fingers named as the hand's clones, each with a polish layer and a shine, all tagged "Check".</summary>
+	static GameObject[] Hand ()
+	{
+		Texture2D shape = Blank (40, 40, Color.clear);
+		for (int x = 5; x < 35; x++)
+			for (int y = 5; y < 35; y++)
+				shape.SetPixel (x, y, Color.white);
+		return Enumerable.Range (1, 10).Select (k => {
+			GameObject finger = Obj (k + "(Clone)", -5.5f + k, 0f);
+			finger.GetComponent<SpriteRenderer> ().sprite = SpriteOf (shape);
+			finger.GetComponent<BoxCollider2D> ().size = new Vector2 (0.4f, 0.4f);
+			foreach (bool shine in new[] { false, true }) {
+				GameObject layer = Obj (shine ? "shine" : "polish", finger.transform.position.x, 0f, finger.transform);
+				layer.tag = "Check";
+				layer.GetComponent<SpriteRenderer> ().sprite = SpriteOf (Blank (40, 40, Color.white));
+				AppearDisappearSpirite_Line_Box paint = layer.AddComponent<AppearDisappearSpirite_Line_Box> ();
+				paint.action = AppearDisappearSpirite_Line_Box.ACTION.APPEAR;
+				paint.workOn = AppearDisappearSpirite_Line_Box.WORK_ON.DRAG;
+				paint.brushTexture = Blank (2, 2, Color.white);
+				paint.isShine = shine;
+				paint.nail = finger;
+				layer.SetActive (true);
+			}
+			finger.SetActive (true);
+			return finger;
+		}).ToArray ();
+	}
+
+	static Color Painted (GameObject finger, int x, int y)
+	{
+		return finger.transform.GetChild (0).GetComponent<SpriteRenderer> ().sprite.texture.GetPixel (x, y);
+	}
+
+	/// <summary>An owned item prefab as the Resources folder holds it, with a child for its price label.</summary>
+	static GameObject Item<T> (string path, int number, int brand) where T : MonoBehaviour, new()
+	{
+		GameObject item = Obj (number.ToString ());
+		Obj ("label", 0f, 0f, item.transform);
+		T use = item.AddComponent<T> ();
+		if (use is useNailPolish polish)
+			polish.brandNumber = brand;
+		else if (use is usejewelry jewel) {
+			jewel.brandNumber = brand;
+			jewel.jewelchk = true;
+			GameObject copy = Obj (number.ToString ());
+			copy.AddComponent<changelayer> ();
+			jewel.duplicate = Engine.Prefab (copy);
+		}
+		Resources.Register (path + number, Engine.Prefab (item));
+		return item;
+	}
+
+	void Own (string brand, params int[] items)
+	{
+		int[] owned = new int[78];
+		foreach (int i in items)
+			owned [i - 1] = 1;
+		PlayerPrefsX.SetIntArray (brand, owned);
+	}
+
+	static GameObject Cabinet ()
+	{
+		GameObject cabinet = Obj ("cabinet", 0f, 0f);
+		Obj ("light", 0f, 0f, cabinet.transform).SetActive (false);
+		return Engine.Prefab (cabinet);
+	}
+
+	instantiate_nailpolish_cabinet Room ()
+	{
+		Own ("sendy", 1, 3);
+		Own ("jewlery", 2);
+		Item<useNailPolish> ("sendy/", 1, 5);
+		Item<useNailPolish> ("sendy/", 3, 5);
+		Item<usejewelry> ("jewlery/", 2, 2);
+		return Make<instantiate_nailpolish_cabinet> ("cabinets", 0f, -30f, c => {
+			c.brand_Names = brandNames;
+			c.paths = brandNames.Select (b => b + "/").ToArray ();
+			c.cabinets = Cabinet ();
+			c.cabinetPosition = new Vector3 (-3f, 2f, 0f);
+			c.xpositions = new[] { -4f, -3f };
+			c.ypositions = new[] { 3f, 2f };
+			c.hand = Obj ("tutorialHand", 40f, 40f);
+		});
+	}
+
+	[Fact]
+	public void J14_RoomLaysOutOwnedItemsAndSpawnsTheChosenHand ()
+	{
+		Launch ();
+		Room ();
+		Assert.Equal (new object[] { 4 }, AppController.purchasedBrands.ToArray ());
+		Assert.Equal (new object[] { 1 }, AppController.jewleryPurchasedBrands.ToArray ());
+		Assert.Equal (new object[] { 0, 2 }, AppController.purchasedSendy.ToArray ());
+		GameObject[] items = AppController.allBrandsInstantiated.Cast<GameObject> ().ToArray ();
+		Assert.Equal (new[] { "2(Clone)", "1(Clone)", "3(Clone)" }, items.Select (g => g.name));
+		Assert.Equal (new[] { new Vector3 (-4f, 3f, 0f), new Vector3 (-3f, 3f, 0f), new Vector3 (-4f, 2f, 0f) }, items.Select (g => g.transform.position));
+		Assert.Equal (2, AppController.all_Cabinets_Purchased);
+		Assert.Equal (new Vector3 (2.85f, 2f, 0f), GameObject.FindGameObjectsWithTag ("Untagged").Last (g => g.name == "cabinet(Clone)").transform.position);
+
+		AppController.handTypeSelected = 2;
+		GameObject[] hands = { Prefab ("hand1"), Prefab ("hand2") };
+		hands_instantiate spawner = Make<hands_instantiate> ("hands", 0f, -40f, h => { h.hands = hands; h.pos = new[] { Vector3.zero, new Vector3 (1f, -1f, 0f) }; });
+		Assert.Equal ("hand2(Clone)", spawner.transform.GetChild (0).name);
+		Assert.Equal (new Vector3 (1f, -1f, 0f), spawner.transform.GetChild (0).position);
+
+		MoveCameraHorizontal2 pan = cameraObject.AddComponent<MoveCameraHorizontal2> ();
+		Assert.Equal (12.8f, pan.maxpos, 3);
+		Drag (new Vector2 (4f, -3f), new Vector2 (-4f, -3f), 3);
+		Assert.Equal (0f, cameraObject.transform.position.x);
+		PlayerPrefs.SetInt ("handHoldingTutorial", 3);
+		Drag (new Vector2 (4f, -3f), new Vector2 (-60f, -3f), 3);
+		Assert.Equal (12.8f, cameraObject.transform.position.x, 3);
+		cameraObject.transform.position = new Vector3 (0f, 0f, -10f);
+		Make<dialogebox3> ("coins", 0f, 3f);
+		Engine.Frame ();
+		Assert.Contains ("3000", Engine.Labels);
+	}
+
+	[Fact]
+	public void J15_BrandFilterShowsOnlyTickedBrandsInOneGrid ()
+	{
+		Launch ();
+		Room ();
+		GameObject filter = new GameObject ("filter");
+		filter.SetActive (false);
+		showOnlyOneBrand grid = filter.AddComponent<showOnlyOneBrand> ();
+		grid.xPositions = new[] { 10f, 11f };
+		grid.yPositions = new[] { 5f, 4f };
+		GameObject all = Obj ("all", 6f, -3f, filter.transform);
+		Obj ("tick", 20f, 20f, all.transform);
+		all.AddComponent<allnailpolishshow> ();
+		grid.allChilds = Enumerable.Range (1, 5).Select (b => {
+			GameObject button = Obj ("brand" + b, b - 3f, -3f, filter.transform);
+			Obj ("tick", 20f, 20f, button.transform);
+			rePopulater r = button.AddComponent<rePopulater> ();
+			r.brandNumber = b;
+			r.allbtn = all;
+			return r;
+		}).ToArray ();
+		all.GetComponent<allnailpolishshow> ().allbrands = grid.allChilds.Select (r => r.gameObject).ToArray ();
+		Make<BrandsBtn> ("brands", 6f, 3f, b => b.brandsDisplayer = filter);
+		Engine.Frame ();
+		Click (new Vector2 (6f, 3f));
+		Assert.True (filter.activeSelf && AppController.isDialogue);
+		GameObject ring = (GameObject)AppController.jewleryInstantiated [0], one = (GameObject)AppController.sendyInstantiated [0], three = (GameObject)AppController.sendyInstantiated [1];
+		Click (new Vector2 (2f, -3f));
+		Click (new Vector2 (-1f, -3f));
+		Assert.True (ring.activeSelf && one.activeSelf && three.activeSelf);
+		Assert.Equal (new Vector3 (10f, 5f, 0f), one.transform.position);
+		Assert.Equal (new Vector3 (11f, 5f, 0f), three.transform.position);
+		Assert.Equal (new Vector3 (10f, 4f, 0f), ring.transform.position);
+		Click (new Vector2 (2f, -3f));
+		Assert.False (one.activeSelf || three.activeSelf);
+		Assert.Equal (new Vector3 (10f, 5f, 0f), ring.transform.position);
+		Click (new Vector2 (6f, -3f));
+		Assert.True (one.activeSelf && AppController.isAllshown);
+		Assert.Equal (new Vector3 (10f, 5f, 0f), ring.transform.position);
+		Assert.Equal (new Vector3 (11f, 5f, 0f), one.transform.position);
+	}
+
+	/// <summary>Opens the application with sendy bottle 3 and waits out its tutorial and the colour set-up.</summary>
+	GameObject[] OpenPolish (out GameObject app)
+	{
+		Launch ();
+		GameObject[] fingers = Hand ();
+		app = Application (true);
+		GameObject tutorial = Obj ("tutorial", 40f, 40f);
+		GameObject background = Obj ("background", 0f, 0f, app.transform);
+		background.transform.position = new Vector3 (0f, 0f, 5f);
+		applicatiobggenerator bg = background.AddComponent<applicatiobggenerator> ();
+		bg.backgrounds = new[] { SpriteOf (Blank (1, 1, Color.white)), SpriteOf (Blank (1, 1, Color.white)), SpriteOf (Blank (1, 1, Color.white)) };
+		bg.cam = cameraObject;
+		bg.tutorialDialoge = tutorial;
+		Obj ("bottle", 7.8f, 6f, app.transform.GetChild (0)).AddComponent<ShowNailPolishBottle> ();
+		Room ();
+		Engine.Frame ();
+		cameraObject.transform.position = new Vector3 (-3f, 0f, -10f);
+		Click (new Vector2 (-4f, 2f));
+		Assert.True (app.activeSelf && AppController.isApp && AppController.chkNailPolish);
+		Assert.Equal (Vector3.zero, cameraObject.transform.position - new Vector3 (0f, 0f, -10f));
+		Assert.Same (AppController.nailPolishBottle, app.GetComponentInChildrenNamed ("bottle").GetComponent<SpriteRenderer> ().sprite);
+		Assert.True (tutorial.activeSelf && AppController.isDialogue);
+		Engine.Run (3.1f);
+		Assert.False (tutorial.activeSelf || AppController.isDialogue);
+		return fingers;
+	}
+
+	[Fact]
+	public void J16_PolishPaintsInsideTheNailAlongTheStroke ()
+	{
+		GameObject app;
+		GameObject[] fingers = OpenPolish (out app);
+		Drag (new Vector2 (-4.62f, 0f), new Vector2 (-4.38f, 0f), 2);
+		Assert.Equal (pink, Painted (fingers [0], 20, 20));
+		Assert.Equal (pink, Painted (fingers [0], 26, 20));
+		Assert.Equal (pink, Painted (fingers [0], 32, 20));
+		Assert.Equal (0f, Painted (fingers [0], 20, 25).a);
+		Assert.Equal (0f, Painted (fingers [1], 20, 20).a);
+		Drag (new Vector2 (-4.5f, 0.12f), new Vector2 (-4.5f, -0.2f), 2);
+		Assert.Equal (pink, Painted (fingers [0], 20, 10));
+		Assert.Equal (0f, Painted (fingers [0], 20, 3).a);
+
+		Make<changebrush> ("big", 6f, -3f, b => { b.indexNUmber = 3; b.sizeHandler = app; });
+		Click (new Vector2 (6f, -3f));
+		AppearDisappearSpirite_Line_Box polish = fingers [2].transform.GetChild (0).GetComponent<AppearDisappearSpirite_Line_Box> ();
+		Assert.Equal (10, polish.stepSize);
+		Assert.Equal (6, polish.brushTexture.width);
+
+		AppController.nailPolishSelected = 9;
+		AppController.nailPolishIndexNumber = 2;
+		app.SendMessage ("calllCOlor");
+		Drag (new Vector2 (-3.62f, 0f), new Vector2 (-3.38f, 0f), 2);
+		Assert.Equal (new Color (0f, 0f, 1f, 1f), Painted (fingers [1], 20, 20));
+
+		GameObject slider = Obj ("slider", 0f, -3f, app.transform);
+		slider.AddComponent<Animator> ();
+		slider.AddComponent<sliderbtn> ().application = app;
+		slider.SetActive (true);
+		Engine.Frame ();
+		Drag (new Vector2 (0f, -3f), new Vector2 (2f, -3f), 2);
+		Engine.Run (0.6f);
+		Assert.False (app.activeSelf || AppController.isApp);
+		Assert.Equal (300f, app.GetComponent<Rigidbody2D> ().forces.Single ().x, 1);
+	}
+
+	[Fact]
+	public void J17_TheEraserClearsThePolish ()
+	{
+		GameObject app;
+		GameObject[] fingers = OpenPolish (out app);
+		Drag (new Vector2 (-4.62f, 0f), new Vector2 (-4.38f, 0f), 2);
+		Assert.Equal (pink, Painted (fingers [0], 26, 20));
+		GameObject bottle = Obj ("preview", 40f, 40f);
+		bottle.SetActive (true);
+		Make<RubberFunctionality> ("rubber", 6f, -3f, r => r.nailPolishBottle = bottle);
+		Click (new Vector2 (6f, -3f));
+		Assert.True (AppController.isRubber);
+		Assert.Null (bottle.GetComponent<SpriteRenderer> ().sprite);
+		Drag (new Vector2 (-4.62f, 0f), new Vector2 (-4.38f, 0f), 2);
+		Assert.Equal (0f, Painted (fingers [0], 26, 20).a);
+	}
+
+	[Fact]
+	public void J18_JewelleryCopiesAreRecordedAndUndone ()
+	{
+		Launch ();
+		GameObject app = Application (false);
+		Room ();
+		Engine.Frame ();
+		Click (new Vector2 (-4f, 3f));
+		Assert.True (app.activeSelf);
+		Assert.Equal (2, AppController.playerJewleryBrandNumber);
+		Assert.Equal (2, AppController.playerJewleryIndexNumber);
+		GameObject first = (GameObject)AppController.allaccessoriesused [0];
+		Engine.Run (0.3f);
+		Assert.Same (app.transform.GetChild (4).GetChild (0), first.transform.parent);
+		AppController.isApp = false;
+		AppController.isEventPlaying = true;
+		Click (new Vector2 (-4f, 3f));
+		Assert.Equal (36, AppController.totaldiamonds);
+		Assert.Equal (new object[] { 2, 2 }, AppController.allbrandNumberUsed.ToArray ());
+		GameObject second = (GameObject)AppController.allaccessoriesused [1];
+		Make<undobtn> ("undo", 6f, -3f);
+		Click (new Vector2 (6f, -3f));
+		Assert.False (second);
+		Assert.True (first);
+		Assert.Equal (0, AppController.totaldiamonds);
+		Assert.Single (AppController.allaccessoriesused);
+	}
+
+	[Fact]
+	public void J19_AnOwnedItemDraggedToTheDustbinIsDeleted ()
+	{
+		Launch ();
+		GameObject app = Application (false);
+		Own ("sendy", 3, 4);
+		foreach (int number in new[] { 3, 4 }) {
+			GameObject item = Item<useNailPolish> ("sendy/", number, 5);
+			dragging drag = item.AddComponent<dragging> ();
+			drag.chk2 = true;
+			drag.layermask = 1;
+			drag.enabled = false;
+			item.AddComponent<enabledrag> ();
+		}
+		Make<dustbin> ("dustbin", 5f, -3f);
+		Make<instantiate_nailpolish_cabinet> ("cabinets", 0f, -30f, c => {
+			c.brand_Names = brandNames;
+			c.paths = brandNames.Select (b => b + "/").ToArray ();
+			c.cabinets = Cabinet ();
+			c.xpositions = new[] { -4f, -2f };
+			c.ypositions = new[] { 2f };
+		});
+		GameObject three = (GameObject)AppController.allBrandsInstantiated [0], four = (GameObject)AppController.allBrandsInstantiated [1];
+		deletenailPolish delete = Make<deletenailPolish> ("delete", 5f, 3f);
+		delete.gameObject.AddComponent<Animator> ();
+		Engine.Frame ();
+		Click (delete);
+		Assert.True (AppController.readyToDel);
+		Assert.Equal ("popup", delete.GetComponent<Animator> ().triggers.Single ());
+		Engine.Frame ();
+		Drag (new Vector2 (-4f, 2f), new Vector2 (5f, -3f), 3);
+		Assert.False (three);
+		Assert.Equal (new[] { 0, 1 }, PlayerPrefsX.GetIntArray ("sendy").Skip (2).Take (2));
+		Click (delete);
+		Assert.False (AppController.readyToDel);
+		Engine.Frame ();
+		Drag (new Vector2 (-2f, 2f), new Vector2 (5f, -3f), 3);
+		Assert.Equal (new Vector3 (-2f, 2f, 0f), four.transform.position);
+		Assert.True (app.activeSelf);
+		Assert.Equal (1, PlayerPrefsX.GetIntArray ("sendy") [3]);
+	}
+
+	[Fact]
+	public void J20_DoneFinishesFreePlayEventsAndCompetitions ()
+	{
+		Launch ();
+		GameObject events = Obj ("events", 40f, 0f), competition = Obj ("competition", 40f, 5f), undo = Obj ("undo", 40f, 10f);
+		GameObject admob = new GameObject ("AdMob");
+		GoogleMobileAdsDemoScript ads = admob.AddComponent<GoogleMobileAdsDemoScript> ();
+		GameObject done = Obj ("done", 6f, -3f);
+		for (int i = 0; i < 4; i++)
+			Obj ("part" + i, 30f + 2f * i, 30f, done.transform);
+		donebtn button = done.AddComponent<donebtn> ();
+		button.eventScreen = events;
+		button.competitionScreen = competition;
+		button.undobtn = undo;
+		button.handHoldingTutorial = Obj ("handHolding", 40f, 20f);
+		for (int i = 0; i < 4; i++)
+			done.transform.GetChild (i).gameObject.SetActive (false);
+		done.SetActive (true);
+		Click (done);
+		Assert.Equal (1, PlayerPrefs.GetInt ("handHoldingTutorial"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("achievement_BestDesigner"));
+		Assert.True (done.transform.GetChild (1).gameObject.activeSelf && AppController.isSimpleDesignComplete);
+		for (int i = 0; i < 2; i++) {
+			done.GetComponent<Collider2D> ().enabled = true;
+			Click (done);
+		}
+		Assert.Equal (1, ads.interstitialsShown);
+		PlayerPrefs.SetInt ("RemoveAds", 1);
+		for (int i = 0; i < 3; i++) {
+			done.GetComponent<Collider2D> ().enabled = true;
+			Click (done);
+		}
+		Assert.Equal (1, ads.interstitialsShown);
+
+		done.GetComponent<Collider2D> ().enabled = true;
+		AppController.isEventPlaying = true;
+		AppController.eventSuns = 15;
+		AppController.totalSuns = 20;
+		AppController.totaldiamonds = 10;
+		Click (done);
+		Assert.True (done.transform.GetChild (0).gameObject.activeSelf && AppController.isDialogue);
+		Assert.False (events.activeSelf);
+		AppController.isDialogue = false;
+		AppController.totaldiamonds = 15;
+		Click (done);
+		Assert.True (events.activeSelf && AppController.isDesignComplete);
+
+		AppController.isEventPlaying = false;
+		AppController.isCompetitionPlaying = true;
+		Click (done);
+		Assert.Equal (2, PlayerPrefs.GetInt ("handHoldingTutorial"));
+		Assert.True (competition.activeSelf);
+	}
+}
+
+static class Find
+{
+	public static GameObject GetComponentInChildrenNamed (this GameObject root, string name)
+	{
+		return root.Hierarchy ().First (g => g.name == name);
+	}
+
+	static System.Collections.Generic.IEnumerable<GameObject> Hierarchy (this GameObject g)
+	{
+		yield return g;
+		for (int i = 0; i < g.transform.childCount; i++)
+			foreach (GameObject c in g.transform.GetChild (i).gameObject.Hierarchy ())
+				yield return c;
+	}
+}
