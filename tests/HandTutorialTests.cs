@@ -73,6 +73,77 @@ public class HandTutorialTests : Scene
 		Assert.Same (shapes [0], Make<handsactivation> ("spawned", 5f, -5f, h => h.hand = shapes).GetComponent<SpriteRenderer> ().sprite);
 	}
 
+	[Fact]
+	public void J7_SpawnedHandsTakeTheChosenColourAndMoveAsideInEvents ()
+	{
+		Sprite[] colours = Sprites (4);
+		AppController.handColorSelected = 3;
+		AppController.isEventPlaying = true;
+		GameObject hand = Obj ("hand", 1f, 0f);
+		Obj ("selector", 40f, 0f, hand.transform);
+		hand.AddComponent<handsactivation2> ().hands = colours;
+		hand.SetActive (true);
+		Assert.Same (colours [2], hand.GetComponent<SpriteRenderer> ().sprite);
+		Assert.False (hand.transform.GetChild (0).gameObject.activeSelf);
+		Assert.Equal (2.5f, hand.transform.position.x);
+		Assert.Contains (Make<change_hand_color> ("guest", 5f, 5f, c => c.handcolors = colours).GetComponent<SpriteRenderer> ().sprite, colours);
+		Sprite[] eyes = Sprites (1);
+		eyeanimation blink = Make<eyeanimation> ("eyes", 5f, -5f, e => e.alleyes = eyes);
+		Engine.Run (3.1f);
+		Assert.Same (eyes [0], blink.GetComponent<SpriteRenderer> ().sprite);
+	}
+
+	[Fact]
+	public void J8_TutorialObjectsHideOnceTheirStageIsPast ()
+	{
+		AppController.item_Purchased = 2;
+		Assert.False (Make<jewlerstoretutorialHandler> ("jewelTutorial", 40f, 0f).gameObject.activeSelf);
+		Assert.False (Make<inshowroomscene> ("showroomTutorial", 40f, 2f).gameObject.activeSelf);
+		AppController.item_Purchased = 0;
+		jewlerstoretutorialHandler jewel = Make<jewlerstoretutorialHandler> ("jewelTutorial", 40f, 0f);
+		inshowroomscene2 hint = Make<inshowroomscene2> ("hint", 40f, 4f);
+		hint.GetComponent<SpriteRenderer> ().enabled = false;
+		AppController.istickDone = true;
+		Engine.Frame ();
+		Assert.False (jewel.gameObject.activeSelf);
+		Assert.True (hint.GetComponent<SpriteRenderer> ().enabled);
+
+		PlayerPrefs.SetInt ("handHoldingTutorial", 1);
+		GameObject marketHand = Obj ("marketHand", 40f, 6f);
+		Make<marketeplacehandler> ("market", 40f, 8f, m => m.MarketeHanbdHolder = marketHand);
+		Engine.Run (4.3f);
+		Assert.True (marketHand.activeSelf);
+
+		GameObject pointer = Obj ("pointer", 40f, 10f);
+		pointer.SetActive (true);
+		GameObject trigger = Obj ("trigger", 40f, 12f);
+		trigger.AddComponent<Animator> ();
+		trigger.AddComponent<newtriggerscript> ().pointer = pointer;
+		trigger.SetActive (true);
+		AppController.isPointed = true;
+		Engine.Frame ();
+		Assert.False (pointer.activeSelf);
+		Assert.Equal ("start", trigger.GetComponent<Animator> ().triggers.Single ());
+		Assert.True (PlayerPrefs.HasKey ("firsttime"));
+		GameObject swipe = Obj ("swipe", 40f, 14f);
+		swipe.AddComponent<Animator> ();
+		swipe.AddComponent<cameraanimationtrigger> ().pointerChk = true;
+		swipe.SetActive (true);
+		Assert.False (swipe.activeSelf);
+
+		GameObject popup = Obj ("popup", 40f, 16f);
+		popup.AddComponent<Animator> ();
+		animationtrigger animation = Make<animationtrigger> ("animation", 40f, 18f, a => a.obj = popup);
+		animation.SendMessage ("activation");
+		animation.SendMessage ("othersctivation");
+		Assert.True (popup.activeSelf);
+		Assert.Equal ("popStart", popup.GetComponent<Animator> ().triggers.Single ());
+		deactivetutorial tutorial = Make<deactivetutorial> ("doneTutorial", 40f, 20f);
+		AppController.isSimpleDesignComplete = true;
+		Engine.Frame ();
+		Assert.False (tutorial.gameObject.activeSelf);
+	}
+
 	GameObject Holder ()
 	{
 		GameObject holder = new GameObject ("holder");

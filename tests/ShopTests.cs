@@ -59,6 +59,11 @@ public class ShopTests : Scene
 		Assert.Equal (new Vector3 (-4.5f + 3f * 2, 2f, 0f), GameObject.Find ("4(Clone)").transform.position);
 		Assert.Equal (new Vector3 (12.8f - 4.5f, 2f, 0f), GameObject.Find ("14(Clone)").transform.position);
 		Assert.Contains (" 120", Engine.Labels);
+
+		AppController.brandSelected = 2;
+		GameObject[] showrooms = Enumerable.Range (1, 3).Select (b => Engine.Prefab (new GameObject ("showroom" + b))).ToArray ();
+		Make<instantiateSelectedBrandshowroom> ("showrooms", 0f, -40f, s => s.allBrands = showrooms);
+		Assert.NotNull (GameObject.Find ("showroom2(Clone)"));
 	}
 
 	[Fact]
@@ -210,6 +215,25 @@ public class ShopTests : Scene
 		Click (cabinet);
 		Assert.Equal (1000, PlayerPrefs.GetInt ("totalCoins"));
 		Assert.Equal (3, PlayerPrefs.GetInt ("cabinetspurchased"));
+	}
+
+	[Fact]
+	public void J13_TheLowCoinsDialogueOpensTheStoreOrCloses ()
+	{
+		GameObject dialogue = Obj ("getmorecoins", 0f, 5f);
+		dialogue.GetComponent<BoxCollider2D> ().enabled = false;
+		Obj ("economy", -3f, 5f, dialogue.transform).AddComponent<gotoeconomy> ().economy = Prefab ("store");
+		Obj ("cancel", 3f, 5f, dialogue.transform).AddComponent<CancelBuy> ().dialogueParent = dialogue;
+		dialogue.SetActive (true);
+		AppController.isDialogue = AppController.lessCoins = true;
+		Click (new Vector2 (3f, 5f));
+		Assert.False (dialogue.activeSelf || AppController.isDialogue || AppController.lessCoins);
+		Assert.False (dialogue.GetComponent<SpriteRenderer> ().enabled);
+		dialogue.SetActive (true);
+		AppController.lessCoins = true;
+		Click (new Vector2 (-3f, 5f));
+		Assert.Same (cameraObject.transform, GameObject.Find ("store(Clone)").transform.parent);
+		Assert.False (dialogue.activeSelf || AppController.lessCoins);
 	}
 
 	[Fact]

@@ -146,6 +146,20 @@ public class StartMenuTests : Scene
 		AppController.isSound = true;
 		Press<retrnmarketplace> (7, b => { b.scene = 7; b.loading = loading; });
 		Assert.Contains ("com.unity3d.player.UnityPlayer.currentActivity.playSound(0, False)", AndroidJavaObject.Calls.Last ());
+
+		GameObject purchased = Obj ("purchased"), noCoins = Obj ("noCoins");
+		purchased.AddComponent<AudioSource> ();
+		purchased.AddComponent<playmusicpurchased> ();
+		noCoins.AddComponent<AudioSource> ();
+		noCoins.AddComponent<playmusicnoCoins> ();
+		purchased.SetActive (true);
+		noCoins.SetActive (true);
+		Assert.True (purchased.audio.isPlaying);
+		Engine.Frame ();
+		Assert.False (noCoins.audio.isPlaying);
+		AppController.lessCoins = true;
+		Engine.Frame ();
+		Assert.True (noCoins.audio.isPlaying);
 	}
 
 	[Fact]

@@ -105,11 +105,6 @@ public static class FB
 		callback (new FBResult ("{\"is_logged_in\":true}"));
 	}
 
-	public static void Logout ()
-	{
-		IsLoggedIn = false;
-	}
-
 	public static void API (string query, Facebook.HttpMethod method, Facebook.FacebookDelegate callback)
 	{
 		Queries.Add (method + " " + query);

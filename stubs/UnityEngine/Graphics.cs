@@ -269,13 +269,11 @@ namespace UnityEngine
 	/// <summary>Reads file:// addresses only, at once; there is no network.</summary>
 	public class WWW : YieldInstruction
 	{
-		public string url { get; private set; }
 		public Texture2D texture { get; private set; }
 		public string error { get; private set; }
 
 		public WWW (string url)
 		{
-			this.url = url;
 			if (url.StartsWith ("file://") && File.Exists (url.Substring (7)))
 				texture = Texture2D.FromFile (url.Substring (7));
 			else
