@@ -42,6 +42,7 @@ public class EventTests : RoomScene
 		GameObject notEnough = Obj ("notEnough", 30f, 0f), clearFirst = Obj ("clearFirst", 0f, 4f);
 		notEnough.AddComponent<notEnoughAccessories> ();
 		clearFirst.GetComponent<BoxCollider2D> ().enabled = false;
+		clearFirst.AddComponent<dialogebox7> ();
 		Obj ("cross", 0f, 4f, clearFirst.transform).AddComponent<croosbuttonDisqualifyEvents> ();
 		GameObject[] slots;
 		GameObject root = EventList (out slots, notEnough, clearFirst);
@@ -67,6 +68,8 @@ public class EventTests : RoomScene
 		Click (slots [1]);
 		Assert.True (clearFirst.activeSelf);
 		Assert.Equal (20, AppController.eventSuns);
+		Engine.Frame ();
+		Assert.Contains ("You need to clear \n\nprevious event first.", Engine.Labels);
 		Click (new Vector2 (0f, 4f));
 		Assert.False (clearFirst.activeSelf || AppController.isDialogue);
 
@@ -203,6 +206,7 @@ public class EventTests : RoomScene
 		GameObject[] bars;
 		GameObject screen = PartyScreen (true, out bars);
 		GameObject box = Obj ("box", 3f, 6f, screen.transform.GetChild (0));
+		box.AddComponent<dialogebox1> ();
 		GameObject ok = Obj ("ok", 3f, -3f, box.transform);
 		ok.AddComponent<competitionconfirmed> ();
 		Make<active_jewlery> ("shownRing", 30f, 3f, j => j.jewlery = Enumerable.Range (0, 3).Select (i => SpriteOf (Blank (1, 1, Color.white))).ToArray ());
@@ -222,6 +226,7 @@ public class EventTests : RoomScene
 		Assert.Equal (new[] { 2, 2, 2, 2, 2 }, AppController.sponeIndexNumber);
 		Assert.Equal (pink, GameObject.Find ("shownHand(Clone)").transform.GetChild (0).GetChild (0).GetComponent<SpriteRenderer> ().sprite.texture.GetPixel (20, 20));
 		Assert.Equal (1, AppController.sponeJewleryBrandnumber);
+		Assert.Contains (Engine.Labels, l => l.StartsWith ("Watch this hand"));
 		Click (ok);
 		Assert.False (AppController.isDialogue);
 

@@ -37,6 +37,12 @@ public class MakeupRoomTests : RoomScene
 		Make<dialogebox3> ("coins", 0f, 3f);
 		Engine.Frame ();
 		Assert.Contains ("3000", Engine.Labels);
+
+		Sprite stone = SpriteOf (Blank (1, 1, Color.white));
+		Resources.Register ("accessories/7", stone);
+		GameObject accessory = Obj ("7");
+		accessory.AddComponent<changenialaccessoriessprite> ().path = "accessories/";
+		Assert.Same (stone, ((GameObject)Object.Instantiate (Engine.Prefab (accessory))).GetComponent<SpriteRenderer> ().sprite);
 	}
 
 	[Fact]
@@ -108,6 +114,24 @@ public class MakeupRoomTests : RoomScene
 		Drag (new Vector2 (-3.62f, 0f), new Vector2 (-3.38f, 0f), 2);
 		Assert.Equal (new Color (0f, 0f, 1f, 1f), Painted (fingers [1], 20, 20));
 
+		GameObject selector = Obj ("selector", 40f, 0f);
+		for (int i = 0; i < 5; i++)
+			Obj ("nail" + i, 40f, i, selector.transform).SetActive (false);
+		selector.AddComponent<Selected_nail_activation> ();
+		selector.SetActive (true);
+		Assert.True (selector.transform.GetChild (4).gameObject.activeSelf);
+		PinchZoomAH zoom = Make<PinchZoomAH> ("zoom", 40f, -5f, z => { z.scaleUpperLimit = 1.5f; z.scaleLowerLimit = 1f; z.scalingAmount = 0.25f; });
+		Input.PointerDown (new Vector2 (600f, 100f));
+		Engine.Frame ();
+		for (int i = 1; i <= 3; i++) {
+			Input.SecondTouch (new Touch { position = new Vector2 (700f + 20f * i, 100f), deltaPosition = new Vector2 (20f, 0f), phase = TouchPhase.Moved });
+			Engine.Frame ();
+		}
+		Input.SecondTouch (null);
+		Input.PointerUp ();
+		Engine.Frame ();
+		Assert.Equal (1.5f, zoom.transform.localScale.x);
+
 		GameObject slider = Obj ("slider", 0f, -3f, app.transform);
 		slider.AddComponent<Animator> ();
 		slider.AddComponent<sliderbtn> ().application = app;
@@ -156,6 +180,14 @@ public class MakeupRoomTests : RoomScene
 		Assert.Equal (36, AppController.totaldiamonds);
 		Assert.Equal (new object[] { 2, 2 }, AppController.allbrandNumberUsed.ToArray ());
 		GameObject second = (GameObject)AppController.allaccessoriesused [1];
+		AppController.isEventPlaying = false;
+		dragging1 move = first.AddComponent<dragging1> ();
+		move.layermask = 1;
+		Engine.Run (0.3f);
+		Drag (new Vector2 (0f, 0f), new Vector2 (2f, 1f), 2);
+		Assert.Equal (new Vector3 (2f, 1f, 0f), first.transform.position);
+		Assert.Same (app.transform.GetChild (4).GetChild (0), first.transform.parent);
+		AppController.isEventPlaying = true;
 		Make<undobtn> ("undo", 6f, -3f);
 		Click (new Vector2 (6f, -3f));
 		Assert.False (second);
@@ -216,6 +248,7 @@ public class MakeupRoomTests : RoomScene
 		GameObject done = Obj ("done", 6f, -3f);
 		for (int i = 0; i < 4; i++)
 			Obj ("part" + i, 30f + 2f * i, 30f, done.transform);
+		done.transform.GetChild (0).gameObject.AddComponent<dialogebox5> ();
 		donebtn button = done.AddComponent<donebtn> ();
 		button.eventScreen = events;
 		button.competitionScreen = competition;
@@ -248,6 +281,8 @@ public class MakeupRoomTests : RoomScene
 		Click (done);
 		Assert.True (done.transform.GetChild (0).gameObject.activeSelf && AppController.isDialogue);
 		Assert.False (events.activeSelf);
+		Engine.Frame ();
+		Assert.Contains (Engine.Labels, l => l.StartsWith ("You do not qualify for"));
 		AppController.isDialogue = false;
 		AppController.totaldiamonds = 15;
 		Click (done);

@@ -107,6 +107,25 @@ public class SpaPictureTests : Scene
 		Assert.True (bubbles [0].GetComponent<SpriteRenderer> ().color.a > 0f);
 		Assert.Equal (0f, bubbles [2].GetComponent<SpriteRenderer> ().color.a);
 
+		GameObject[] foamOnHand = Enumerable.Range (0, 2).Select (i => Spot ("foam" + i, 6f + 2f * i, 1f)).ToArray ();
+		GameObject rinse = new GameObject ("rinse");
+		rinse.SetActive (false);
+		rinse.AddComponent<BoxCollider2D> ();
+		rinse.AddComponent<ParticleSystem> ();
+		rinse.AddComponent<ParticleSortingLayer> ();
+		soap_bubble_removal shower = rinse.AddComponent<soap_bubble_removal> ();
+		shower.soap_bubbles = foamOnHand;
+		shower.creamPointer = Obj ("showerPointer", 40f, 44f);
+		rinse.SetActive (true);
+		Assert.Equal ("fg", rinse.particleSystem.renderer.sortingLayerName);
+		rinse.transform.position = new Vector3 (6f, 2f, 0f);
+		rinse.SendMessage ("MessageReceived");
+		Assert.True (foamOnHand [0].GetComponent<SpriteRenderer> ().color.a < 1f);
+		Assert.False (shower.creamPointer.activeSelf);
+		rinse.transform.position = new Vector3 (8f, 2f, 0f);
+		rinse.SendMessage ("MessageReceived");
+		Assert.True (shower.creamPointer.activeSelf);
+
 		GameObject cream = Obj ("cream", 0f, 4f);
 		cream.AddComponent<Animator> ();
 		cream.AddComponent<creamactivation> ().creamPointer = creamPointer;
