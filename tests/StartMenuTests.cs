@@ -185,7 +185,7 @@ public class StartMenuTests : Scene
 		Engine.Frame ();
 		Assert.Contains (Engine.Labels, l => l.StartsWith ("Do you really want to"));
 		Click (quit);
-		Assert.True (Application.isQuitting);
+		Assert.True (Engine.QuitRequested);
 	}
 
 	[Fact]

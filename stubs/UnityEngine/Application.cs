@@ -11,17 +11,12 @@ namespace UnityEngine
 {
 	public static class Application
 	{
-		internal static bool quitRequested;
-
 		public static int loadedLevel { get; internal set; }
 
 		/// <summary>Four folders below the data root, as on an Android device.</summary>
 		public static string persistentDataPath {
 			get { return Path.Combine (Engine.DataRoot, "Android", "data", "game", "files"); }
 		}
-
-		/// <summary>Whether the game asked to quit.</summary>
-		public static bool isQuitting { get { return quitRequested; } }
 
 		public static void LoadLevel (int index)
 		{
@@ -30,7 +25,7 @@ namespace UnityEngine
 
 		public static void Quit ()
 		{
-			quitRequested = true;
+			Engine.QuitRequested = true;
 		}
 
 		/// <summary>Nothing is rendered: writes a blank PNG of the screen's size at persistentDataPath + filename.</summary>
@@ -152,7 +147,7 @@ namespace UnityEngine
 
 		public string className { get; private set; }
 
-		public AndroidJavaObject (string className, params object[] args)
+		public AndroidJavaObject (string className)
 		{
 			this.className = className;
 		}

@@ -42,6 +42,9 @@ namespace UnityEngine
 		/// <summary>The level the game last asked for, or -1.</summary>
 		public static int RequestedLevel { get; private set; } = -1;
 
+		/// <summary>Whether the game asked to quit.</summary>
+		public static bool QuitRequested { get; internal set; }
+
 		/// <summary>The texts that GUI.Label drew in the last frame.</summary>
 		public static readonly List<string> Labels = new List<string> ();
 
@@ -80,7 +83,7 @@ namespace UnityEngine
 			levelToLoad = null;
 			RequestedLevel = -1;
 			Application.loadedLevel = 0;
-			Application.quitRequested = false;
+			QuitRequested = false;
 			Time.time = 0f;
 			Time.frameCount = 0;
 			Input.Reset ();
