@@ -157,6 +157,11 @@ namespace UnityEngine
 		private readonly Renderer particleRenderer = new Renderer ();
 
 		public new Renderer renderer { get { return particleRenderer; } }
+
+		internal override Component CopyComponent ()
+		{
+			return new ParticleSystem ();
+		}
 	}
 
 	/// <summary>Triggers are recorded, in order.</summary>

@@ -127,11 +127,6 @@ namespace UnityEngine
 		public static int sleepTimeout;
 	}
 
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
-	}
-
 	/// <summary>Orthographic, centred on its transform; 7.2 world units high.</summary>
 	public class Camera : Behaviour
 	{
@@ -229,6 +224,11 @@ namespace UnityEngine
 		public void AddForce (Vector2 force)
 		{
 			forces.Add (force);
+		}
+
+		internal override Component CopyComponent ()
+		{
+			return new Rigidbody2D ();
 		}
 	}
 }
