@@ -38,6 +38,11 @@ public class gotoevent : MonoBehaviour {
 					AppController.eventSuns=dummy;
 					AppController.eventSelectedForPlaying=AppController.eventNumber;
 					AppController.isEventPlaying=true;
+					// A new event is judged on its own design only.
+					AppController.totalSuns=0;
+					AppController.totaldiamonds=0;
+					System.Array.Clear(AppController.sunOnFinger,0,5);
+					System.Array.Clear(AppController.trendOnFinger,0,5);
 					// Hides the grandparent screen, the competition screen and the parent
 					// dialogue, so only the event scene stays visible.
 					gameObject.transform.parent.parent.gameObject.SetActive(false);

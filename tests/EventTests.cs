@@ -74,10 +74,14 @@ public class EventTests : RoomScene
 		Assert.False (clearFirst.activeSelf || AppController.isDialogue);
 
 		Room ();
+		AppController.totalSuns = 53;
+		AppController.totaldiamonds = 72;
+		AppController.sunOnFinger [0] = AppController.trendOnFinger [4] = 12;
 		slots [0].transform.parent.gameObject.SetActive (true);
 		Click (slots [0]);
 		Assert.True (AppController.isEventPlaying && AppController.spawnNewHand);
 		Assert.Equal (15, AppController.eventSuns);
+		Assert.Equal (0, AppController.totalSuns + AppController.totaldiamonds + AppController.sunOnFinger.Sum () + AppController.trendOnFinger.Sum ());
 		Assert.False (root.activeSelf);
 	}
 
