@@ -25,6 +25,8 @@ public class instantiate_nailpolish_cabinet : MonoBehaviour
 		// Every shared list is emptied first, because they are static and would still hold items
 		// from an earlier load of this scene.
 		AppController.allBrandsInstantiated.Clear();
+		AppController.allaccessoriesused.Clear ();
+		AppController.allbrandNumberUsed.Clear ();
 		 AppController.nailAccessoriesInstantiated.Clear ();
 		AppController.jewleryInstantiated.Clear ();
 		AppController.jessieInstantiated.Clear ();

@@ -194,6 +194,9 @@ public class MakeupRoomTests : RoomScene
 		Assert.True (first);
 		Assert.Equal (0, AppController.totaldiamonds);
 		Assert.Single (AppController.allaccessoriesused);
+		Room ();
+		Click (new Vector2 (6f, -3f));
+		Assert.True (first);
 	}
 
 	[Fact]
