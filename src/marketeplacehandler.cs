@@ -12,9 +12,10 @@ public class marketeplacehandler : MonoBehaviour {
 	}
 
 	void Start(){
-		// Start runs after Awake, but a pending Fun still activates the holder 4.2 seconds later.
+		// Start runs after Awake, so the pending Fun is cancelled where the holder is hidden.
 		if(AppController.item_Purchased>=2){
 			MarketeHanbdHolder.SetActive(false);
+			CancelInvoke("Fun");
 		}
 	}
 	

@@ -113,6 +113,10 @@ public class HandTutorialTests : Scene
 		Make<marketeplacehandler> ("market", 40f, 8f, m => m.MarketeHanbdHolder = marketHand);
 		Engine.Run (4.3f);
 		Assert.True (marketHand.activeSelf);
+		AppController.item_Purchased = 2;
+		Make<marketeplacehandler> ("market2", 40f, 8f, m => m.MarketeHanbdHolder = marketHand);
+		Engine.Run (5f);
+		Assert.False (marketHand.activeSelf);
 
 		GameObject pointer = Obj ("pointer", 40f, 10f);
 		pointer.SetActive (true);
