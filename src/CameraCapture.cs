@@ -72,14 +72,13 @@ public class CameraCapture : MonoBehaviour {
 	}
 	
 	void ResizedTexture(Texture2D originalImage){
-		// Both branches choose screen size. A square image sets neither, so the previous values
-		// stay.
+		// Both branches choose screen size, so a square image takes it too.
 		if (originalImage.width < originalImage.height) {
 			
 			resizeWidth = Screen.width;
 			resizeHeight = Screen.height;
 			
-		} else if (originalImage.width > originalImage.height) {
+		} else {
 			
 			resizeWidth =  Screen.width;
 			resizeHeight = Screen.height;

@@ -266,5 +266,11 @@ public class SpaPictureTests : Scene
 		Color middle = shown.GetPixel (0, 360);
 		Assert.InRange (middle.r, 0.3f, 0.7f);
 		Assert.Equal (0f, middle.g);
+		using (FileStream stream = File.Create (file))
+			new ImageWriter ().WritePng (new byte[5 * 5 * 4], 5, 5, ColorComponents.RedGreenBlueAlpha, stream);
+		CameraCapture square = Make<CameraCapture> ("gallery2", 0f, 0f);
+		square.SendMessage ("ImagePath", file);
+		Engine.Frame ();
+		Assert.Equal (new Rect (0, 0, 1280, 720), square.GetComponent<SpriteRenderer> ().sprite.rect);
 	}
 }
