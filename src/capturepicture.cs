@@ -54,14 +54,14 @@ public class capturepicture : MonoBehaviour {
 	frontcamchk();
 
 		
-		// Copies the current frame. The sprite rect is fixed at 400 by 500, then the sprite is
+		// Copies the current frame. The sprite covers the whole frame, then the sprite is
 		// handed over through AppController before switching objects.
 		Texture2D snap = new Texture2D(wct.width,wct.height);
 		snap.SetPixels(wct.GetPixels());
 		snap.Apply();
 
 		AppController.photonumber++;
-		AppController.createdSprite =  Sprite.Create (snap, new Rect (0, 0, 400, 500), new Vector2 (0.5f, 0.5f), 100.0f);
+		AppController.createdSprite =  Sprite.Create (snap, new Rect (0, 0, snap.width, snap.height), new Vector2 (0.5f, 0.5f), 100.0f);
 	
 		 getpicture.SetActive(true);
 		this.gameObject.SetActive(false);

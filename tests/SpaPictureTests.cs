@@ -230,6 +230,7 @@ public class SpaPictureTests : Scene
 		Engine.Run (2f);
 		Assert.False (capture.gameObject.activeSelf);
 		Assert.True (shown.activeSelf);
+		Assert.Equal (new Rect (0, 0, 400, 300), AppController.createdSprite.rect);
 		Texture2D photo = AppController.createdSprite.texture;
 		Assert.Equal (webcam.GetPixels () [150 * 400 + 200], photo.GetPixel (200, 150));
 		Assert.Equal (1, AppController.photonumber);

@@ -125,6 +125,10 @@ namespace UnityEngine
 
 		public static Sprite Create (Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
 		{
+			if (rect.x < 0 || rect.y < 0 || rect.x + rect.width > texture.width || rect.y + rect.height > texture.height) {
+				Debug.LogError ("Could not create sprite: the rect lies outside the texture.");
+				return null;
+			}
 			return new Sprite { texture = texture, rect = rect, pivot = pivot, pixelsPerUnit = pixelsPerUnit };
 		}
 	}
