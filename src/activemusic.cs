@@ -7,9 +7,12 @@ public class activemusic : MonoBehaviour
     void Awake()
     {
         GamePlayM = GameObject.Find("GamePlayM");
-        // Needs an object named "GamePlayM" with an AudioSource, from this scene or a persistent
-        // one.
-        GamePlayM.GetComponent<AudioSource>().Play();
+        // Plays the object named "GamePlayM" with an AudioSource, from this scene or a persistent
+        // one, when it is there: with music off there is none.
+        if (GamePlayM)
+        {
+            GamePlayM.GetComponent<AudioSource>().Play();
+        }
     }
 
     void Start()

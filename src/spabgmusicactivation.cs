@@ -10,7 +10,10 @@ public class spabgmusicactivation : MonoBehaviour
     void Awake()
     {
         GamePlayM = GameObject.Find("GamePlayM");
-        GamePlayM.GetComponent<AudioSource>().Stop();
+        if (GamePlayM)
+        {
+            GamePlayM.GetComponent<AudioSource>().Stop();
+        }
         // With music turned off, this object's own audio is stopped too.
         if (!AppController.isMusic)
         {

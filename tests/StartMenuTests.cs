@@ -119,6 +119,17 @@ public class StartMenuTests : Scene
 		Engine.Frame ();
 		Assert.False (music);
 		Assert.False (SoundInit.AudioBegin);
+		AppController.isMusic = false;
+		Make<SoundInit> ("GamePlayM", 0f, 0f);
+		Application.LoadLevel (2);
+		Engine.Frame ();
+		GameObject quietSpa = Obj ("quietSpa");
+		AudioSource own = quietSpa.AddComponent<AudioSource> ();
+		own.Play ();
+		quietSpa.AddComponent<spabgmusicactivation> ();
+		quietSpa.AddComponent<activemusic> ();
+		quietSpa.SetActive (true);
+		Assert.False (own.isPlaying);
 	}
 
 	[Fact]
