@@ -162,7 +162,7 @@ public class AppearDisappearSpirite : MonoBehaviour
 				case ACTION.APPEAR:
 						Vector2 c;
 						// Touch offset from the sprite's corner, converted to texels via
-						// getRWidth.
+						// getRWidth and getRHeight.
 						c = new Vector2 (touchPos.x - rectPositionMin.x, touchPos.y - rectPositionMin.y);
 
 						for (int i = 0; i < dummyTexture.width; i++) {
@@ -171,7 +171,7 @@ public class AppearDisappearSpirite : MonoBehaviour
 
 										// Centres the brush on the touch. For example, a 32×32
 										// brush at texel (100,50) covers x 84–115 and y 34–65.
-										Vector2 p = new Vector2 (AppController.getRWidth (c.x) - dummyTexture.width / 2 + i, AppController.getRWidth (c.y) - dummyTexture.height / 2 + j);
+										Vector2 p = new Vector2 (AppController.getRWidth (c.x) - dummyTexture.width / 2 + i, AppController.getRHeight (c.y) - dummyTexture.height / 2 + j);
 										// Only fully opaque brush texels paint.
 										if (dummyTexture.GetPixel (i, j).a == 1f && p.x < maskedSpriteTexture.width && p.x > 0 && p.y < maskedSpriteTexture.height && p.y > 0) {
 												// The nail texture is sampled at the same texel, so
@@ -202,7 +202,7 @@ public class AppearDisappearSpirite : MonoBehaviour
 
 								for (int j = 0; j < dummyTexture.height; j++) {
 										
-										Vector2 p = new Vector2 (AppController.getRWidth (c.x) - dummyTexture.width / 2 + i, AppController.getRWidth (c.y) - dummyTexture.height / 2 + j);
+										Vector2 p = new Vector2 (AppController.getRWidth (c.x) - dummyTexture.width / 2 + i, AppController.getRHeight (c.y) - dummyTexture.height / 2 + j);
 										if (dummyTexture.GetPixel (i, j).a == 1f && p.x < maskedSpriteTexture.width && p.x > 0 && p.y < maskedSpriteTexture.height && p.y > 0) {
 												if (!isNailColor) {
 														colorPixel = originalSpriteTexture.GetPixel (Mathf.CeilToInt (p.x), Mathf.CeilToInt (p.y));

@@ -133,6 +133,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 						Debug.Log (isColorChanged);
 						Debug.Log ("I found you" + (this.transform).name);
 						PaintIt (new Vector2 (getTouchX (), getTouchY ()));
+						maskedSpriteTexture.Apply ();
 						detected=true;
 						break;
 					}
@@ -286,7 +287,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 					textureCoord = new Vector2 (touchPos.x - rectPositionMin.x, touchPos.y - rectPositionMin.y);
 					// The brush is centred on the touch: half its width and height are subtracted
 					// to get its lower-left texel.
-					Vector2 finalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2, AppController.getRWidth (textureCoord.y) - brushTexture.height / 2);
+					Vector2 finalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2, AppController.getRHeight (textureCoord.y) - brushTexture.height / 2);
 
 					int brushTopLeftX = Mathf.RoundToInt (finalTextureCoord.x);
 					int brushTopLeftY = Mathf.RoundToInt (finalTextureCoord.y);
@@ -337,7 +338,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 						}
 					}
 
-					// No Apply here: drags apply once per move in Update.
+					// No Apply here: Update applies once per tap or per move.
 					maskedSpriteTexture.SetPixels (brushTopLeftClampedX, brushTopLeftClampedY, decalFromBottomRightX, decalFromBottomRightY, colorsToApply);
 				} catch (Exception e) {
 					MonoBehaviour.print ("error" + e.ToString ());
@@ -351,7 +352,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 
 				for (int xx = 0; xx < brushTexture.width; xx++) {
 					for (int yy = 0; yy < brushTexture.height; yy++) {
-						Vector2 xfinalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2 + xx, AppController.getRWidth (textureCoord.y) - brushTexture.height / 2 + yy);
+						Vector2 xfinalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2 + xx, AppController.getRHeight (textureCoord.y) - brushTexture.height / 2 + yy);
 						// Only fully opaque brush pixels count, and targets on the 0 row or column
 						// or beyond the texture are skipped.
 						if (brushTexture.GetPixel (xx, yy).a == 1f && xfinalTextureCoord.x < maskedSpriteTexture.width && xfinalTextureCoord.x > 0 && xfinalTextureCoord.y < maskedSpriteTexture.height && xfinalTextureCoord.y > 0) {
@@ -391,7 +392,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 
 			for (int xx = 0; xx < brushTexture.width; xx++) {
 				for (int yy = 0; yy < brushTexture.height; yy++) {
-					Vector2 xfinalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2 + xx, AppController.getRWidth (textureCoord.y) - brushTexture.height / 2 + yy);
+					Vector2 xfinalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2 + xx, AppController.getRHeight (textureCoord.y) - brushTexture.height / 2 + yy);
 					if (brushTextureColor [xx, yy].a == 1f && xfinalTextureCoord.x < maskedSpriteTexture.width && xfinalTextureCoord.x > 0 && xfinalTextureCoord.y < maskedSpriteTexture.height && xfinalTextureCoord.y > 0) {
 
 						if (isMaskColor == false) {
@@ -413,7 +414,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 			
 			for (int xx = 0; xx < brushTexture.width; xx++) {
 				for (int yy = 0; yy < brushTexture.height; yy++) {
-					Vector2 xfinalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2 + xx, AppController.getRWidth (textureCoord.y) - brushTexture.height / 2 + yy);
+					Vector2 xfinalTextureCoord = new Vector2 (AppController.getRWidth (textureCoord.x) - brushTexture.width / 2 + xx, AppController.getRHeight (textureCoord.y) - brushTexture.height / 2 + yy);
 					if (brushTexture.GetPixel (xx, yy).a == 1f && xfinalTextureCoord.x < maskedSpriteTexture.width && xfinalTextureCoord.x > 0 && xfinalTextureCoord.y < maskedSpriteTexture.height && xfinalTextureCoord.y > 0) {
 						if (isMaskColor == false) {
 							colorPixel = maskedSpriteTexture.GetPixel (Mathf.CeilToInt (xfinalTextureCoord.x), Mathf.CeilToInt (xfinalTextureCoord.y));

@@ -148,6 +148,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 												Debug.Log (isColorChanged);
 												Debug.Log ("I found you" + transform.name);
 												PaintIt (new Vector2 (getTouchX (), getTouchY ()));
+												maskedSpriteTexture.Apply ();
 												detected = true;
 												break;
 										}
@@ -304,7 +305,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 				case ACTION.APPEAR:
 						Vector2 rectPostion = new Vector2 (touchPos.x - rectPositionMin.x, touchPos.y - rectPositionMin.y);
 		
-						Vector2 pixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2, AppController.getRWidth (rectPostion.y) - brushTexture.height / 2);
+						Vector2 pixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2, AppController.getRHeight (rectPostion.y) - brushTexture.height / 2);
 
 						int left = Mathf.RoundToInt (pixelPosition.x);
 						int bottom = Mathf.RoundToInt (pixelPosition.y);
@@ -351,7 +352,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 						}
 
 						
-						// Not applied here; the drag path calls Apply once per segment.
+						// Not applied here; Update applies once per tap or per segment.
 						maskedSpriteTexture.SetPixels (boundaryLeft, boundaryBottom, boundaryWidth, boundaryHeight, colors);
 
 						break;
@@ -363,7 +364,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 				
 						for (int x = 0; x < brushTexture.width; x++) {
 								for (int y = 0; y < brushTexture.height; y++) {
-										Vector2 maskPixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2 + x, AppController.getRWidth (rectPostion.y) - brushTexture.height / 2 + y);	
+										Vector2 maskPixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2 + x, AppController.getRHeight (rectPostion.y) - brushTexture.height / 2 + y);	
 									
 										if (brushTexture.GetPixel (x, y).a == 1 && maskPixelPosition.x < maskedSpriteTexture.width && maskPixelPosition.x > 0 && maskPixelPosition.y < maskedSpriteTexture.height && maskPixelPosition.y > 0) {
 												
@@ -401,7 +402,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 			
 						for (int x = 0; x < brushTexture.width; x++) {
 								for (int y = 0; y < brushTexture.height; y++) {
-										Vector2 maskPixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2 + x, AppController.getRWidth (rectPostion.y) - brushTexture.height / 2 + y);	
+										Vector2 maskPixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2 + x, AppController.getRHeight (rectPostion.y) - brushTexture.height / 2 + y);	
 					
 										if (brushTextureColor [x, y].a == 1 && maskPixelPosition.x < maskedSpriteTexture.width && maskPixelPosition.x > 0 && maskPixelPosition.y < maskedSpriteTexture.height && maskPixelPosition.y > 0) {
 									
@@ -424,7 +425,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 				
 						for (int x = 0; x < brushTexture.width; x++) {
 								for (int y = 0; y < brushTexture.height; y++) {
-										Vector2 maskPixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2 + x, AppController.getRWidth (rectPostion.y) - brushTexture.height / 2 + y);	
+										Vector2 maskPixelPosition = new Vector2 (AppController.getRWidth (rectPostion.x) - brushTexture.width / 2 + x, AppController.getRHeight (rectPostion.y) - brushTexture.height / 2 + y);	
 									
 										if (brushTexture.GetPixel (x, y).a == 1 && maskPixelPosition.x < maskedSpriteTexture.width && maskPixelPosition.x > 0 && maskPixelPosition.y < maskedSpriteTexture.height && maskPixelPosition.y > 0) {
 												

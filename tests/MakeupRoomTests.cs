@@ -143,6 +143,48 @@ public class MakeupRoomTests : RoomScene
 		Assert.Equal (300f, app.GetComponent<Rigidbody2D> ().forces.Single ().x, 1);
 	}
 
+	/// <summary>A tap on a 4:3 screen under the fixed 16:9 camera paints or erases under the touch and shows at once.</summary>
+	[Fact]
+	public void J16_TapLayersPaintAndEraseUnderTheTouchOnAnyScreen ()
+	{
+		UnityEngine.Screen.height = 960;
+		GameObject nail = Obj ("nail", 0f, 0f);
+		nail.SetActive (true);
+		Texture2D brush = Blank (2, 2, Color.white);
+		GameObject[] layers = new GameObject[6];
+		for (int k = 0; k < 6; k++) {
+			layers [k] = Obj ("layer" + k, 0f, 0f);
+			layers [k].GetComponent<SpriteRenderer> ().sprite = SpriteOf (Blank (100, 100, pink));
+		}
+		foreach (int k in new[] { 0, 1 }) {
+			AppearDisappearSpirite tap = layers [k].AddComponent<AppearDisappearSpirite> ();
+			tap.action = k == 0 ? AppearDisappearSpirite.ACTION.APPEAR : AppearDisappearSpirite.ACTION.DISAPPEAR;
+			tap.dummyTexture = brush;
+			tap.nail = nail;
+		}
+		foreach (int k in new[] { 2, 3 }) {
+			AppearDisappearSpirite_Line_Box tap = layers [k].AddComponent<AppearDisappearSpirite_Line_Box> ();
+			tap.action = k == 2 ? AppearDisappearSpirite_Line_Box.ACTION.APPEAR : AppearDisappearSpirite_Line_Box.ACTION.DISAPPEAR;
+			tap.brushTexture = brush;
+			tap.nail = nail;
+		}
+		foreach (int k in new[] { 4, 5 }) {
+			AppearDisappearSpirite_Line_Box1 tap = layers [k].AddComponent<AppearDisappearSpirite_Line_Box1> ();
+			tap.action = k == 4 ? AppearDisappearSpirite_Line_Box1.ACTION.APPEAR : AppearDisappearSpirite_Line_Box1.ACTION.DISAPPEAR;
+			tap.brushTexture = brush;
+			tap.nail = nail;
+		}
+		foreach (GameObject layer in layers)
+			layer.SetActive (true);
+		Engine.Frame ();
+		Click (new Vector2 (0.1f, 0.2f));
+		for (int k = 0; k < 6; k++) {
+			Texture2D shown = layers [k].GetComponent<SpriteRenderer> ().sprite.texture;
+			Assert.Equal (k % 2 == 0 ? 1f : 0f, shown.GetShownPixel (60, 70).a);
+			Assert.Equal (k % 2 == 0 ? 0f : 1f, shown.GetShownPixel (60, 93).a);
+		}
+	}
+
 	[Fact]
 	public void J17_TheEraserClearsThePolish ()
 	{

@@ -23,6 +23,7 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		private Color[] pixels;
+		private Color[] shown;
 
 		public Texture2D (int width, int height) : this (width, height, TextureFormat.ARGB32, true)
 		{
@@ -76,8 +77,16 @@ namespace UnityEngine
 					SetPixel (x + i, y + j, colors [j * blockWidth + i]);
 		}
 
+		/// <summary>Uploads the pixels: what the screen shows from now on (GetShownPixel).</summary>
 		public void Apply ()
 		{
+			shown = (Color[])pixels.Clone ();
+		}
+
+		/// <summary>The host's view: the pixel as of the last Apply, clear before the first.</summary>
+		public Color GetShownPixel (int x, int y)
+		{
+			return shown == null ? new Color (0f, 0f, 0f, 0f) : shown [y * width + x];
 		}
 
 		public bool Resize (int width, int height)
@@ -263,6 +272,11 @@ namespace UnityEngine
 		public void Play ()
 		{
 			isPlaying = true;
+		}
+
+		public void Stop ()
+		{
+			isPlaying = false;
 		}
 
 		public Color[] GetPixels ()
