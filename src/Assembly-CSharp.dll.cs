@@ -554,7 +554,8 @@ public class undobtn : UnityEngine.MonoBehaviour
 			// The clone name must begin with its index number, as in "3(Clone)", or
 			// Convert.ToInt32 throws. The price rule matches usejewelry, with the same divisor of
 			// 10. For index 3, increment 20 and base 50, the price is 2*20+50 = 90, and 90/10 = 9
-			// gems are subtracted. The division is integer, so the remainder is dropped.
+			// gems are subtracted. The division is integer, so the remainder is dropped. As in
+			// usejewelry, tattoos (brand 4) and items outside an event granted none to take back.
 			string[] array = this.temp.name.Split(new string[]
 			{
 				"(Clone)"
@@ -562,7 +563,10 @@ public class undobtn : UnityEngine.MonoBehaviour
 			this.indexNo = System.Convert.ToInt32(array[0]);
 			this.price = (this.indexNo - 1) * loadingtime.incrementValues[(int)AppController.allbrandNumberUsed[AppController.allbrandNumberUsed.Count - 1] - 1] + loadingtime.basePriceValues[(int)AppController.allbrandNumberUsed[AppController.allbrandNumberUsed.Count - 1] - 1];
 			this.sun = this.price / 10;
-			AppController.totaldiamonds -= this.sun;
+			if (AppController.isEventPlaying && (int)AppController.allbrandNumberUsed[AppController.allbrandNumberUsed.Count - 1] != 4)
+			{
+				AppController.totaldiamonds -= this.sun;
+			}
 			UnityEngine.Debug.Log(AppController.totaldiamonds);
 			// The lists are rebuilt from the copies taken above, which hold every entry except the
 			// last.

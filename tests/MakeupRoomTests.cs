@@ -207,6 +207,8 @@ public class MakeupRoomTests : RoomScene
 	{
 		Launch ();
 		GameObject app = Application (false);
+		Own ("tattoes", 1);
+		Item<usejewelry> ("tattoes/", 1, 4).GetComponent<usejewelry> ().Tattoe = true;
 		Room ();
 		Engine.Frame ();
 		Click (new Vector2 (-4f, 3f));
@@ -229,8 +231,18 @@ public class MakeupRoomTests : RoomScene
 		Drag (new Vector2 (0f, 0f), new Vector2 (2f, 1f), 2);
 		Assert.Equal (new Vector3 (2f, 1f, 0f), first.transform.position);
 		Assert.Same (app.transform.GetChild (4).GetChild (0), first.transform.parent);
+		AppController.isApp = false;
+		Click (new Vector2 (-4f, 3f));
+		AppController.isApp = false;
 		AppController.isEventPlaying = true;
+		Click (new Vector2 (-3f, 3f));
+		Assert.Equal (36, AppController.totaldiamonds);
 		Make<undobtn> ("undo", 6f, -3f);
+		Click (new Vector2 (6f, -3f));
+		AppController.isEventPlaying = false;
+		Click (new Vector2 (6f, -3f));
+		Assert.Equal (36, AppController.totaldiamonds);
+		AppController.isEventPlaying = true;
 		Click (new Vector2 (6f, -3f));
 		Assert.False (second);
 		Assert.True (first);
