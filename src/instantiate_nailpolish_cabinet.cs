@@ -99,13 +99,14 @@ public class instantiate_nailpolish_cabinet : MonoBehaviour
 					}
 					PurchasedData (j, i);
 					// When the rows run out, the layout moves to the next cabinet by shifting
-					// every column 5.8 and starting again at row 0. If no cabinet is left it only
-					// logs, and yChk stays past the end.
+					// every column 5.8 and starting again at row 0. If no cabinet is left it logs
+					// and leaves the item off the shelves.
 					if (yChk >= ypositions.Length) {
 						cabinetsCount++;
-						if (cabinetsCount > AppController.all_Cabinets_Purchased)
+						if (cabinetsCount >= AppController.all_Cabinets_Purchased) {
 							Debug.Log ("you don't have enough space in cabinet please buy another cabinet from store");
-						else {
+							continue;
+						} else {
 							for (int k = 0; k < xpositions.Length; k++)
 								xpositions [k] += 5.8f;
 							

@@ -43,6 +43,11 @@ public class MakeupRoomTests : RoomScene
 		GameObject accessory = Obj ("7");
 		accessory.AddComponent<changenialaccessoriessprite> ().path = "accessories/";
 		Assert.Same (stone, ((GameObject)Object.Instantiate (Engine.Prefab (accessory))).GetComponent<SpriteRenderer> ().sprite);
+
+		AppController.all_Cabinets_Purchased = 1;
+		Room (1, 3, 5, 7);
+		Assert.Equal (4, AppController.allBrandsInstantiated.Count);
+		Assert.Equal (new object[] { 0, 2, 4, 6 }, AppController.purchasedSendy.ToArray ());
 	}
 
 	[Fact]
