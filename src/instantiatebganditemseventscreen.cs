@@ -177,8 +177,9 @@ public class instantiatebganditemseventscreen : MonoBehaviour {
 	void CompetitionResult(){
 		int noofcoins=0;
 		// Matching jewellery counts as a sixth match, on top of up to five nails, and each match
-		// adds 50 coins at once.
-		if (AppController.sponeJewleryBrandnumber == AppController.playerJewleryBrandNumber && AppController.sponejewleryindexnumber == AppController.playerJewleryIndexNumber) {
+		// adds 50 coins at once. The shown jewellery's brand and index count from 0, the
+		// player's from 1.
+		if (AppController.sponeJewleryBrandnumber + 1 == AppController.playerJewleryBrandNumber && AppController.sponejewleryindexnumber + 1 == AppController.playerJewleryIndexNumber) {
 			matchednails++;
 			noofcoins+=50;
 		AppController.No_Of_Coins+=50;
@@ -199,13 +200,17 @@ public class instantiatebganditemseventscreen : MonoBehaviour {
 		// second.
 		if(matchednails>5){
 			noofcoins+=100;
+			AppController.No_Of_Coins+=100;
+			PlayerPrefs.SetInt("totalCoins",AppController.No_Of_Coins);
+			PlayerPrefs.Save();
 			db=Instantiate(victory, new Vector3(0,0,0), Quaternion.identity)as GameObject;
 			Instantiate (celebration, new Vector3 (3.07f, 3.06f, 0), transform.rotation);
 			db.transform.parent = gameObject.transform;
 			int[]data={noofcoins,2};
 			db.SendMessage("RewardText",data);
 			Logs.LogIncrement("Competitor");
-			audio.Play();
+			if(AppController.isSound){
+			audio.Play();}
 			//1st rewards
 		}else if(matchednails>0){
 			db=Instantiate(victory, new Vector3(0,0,0), Quaternion.identity)as GameObject;
@@ -213,7 +218,8 @@ public class instantiatebganditemseventscreen : MonoBehaviour {
 			int[]data={noofcoins,3};
 			db.SendMessage("RewardText",data);
 			Logs.LogIncrement("Competitor");
-			audio.Play();
+			if(AppController.isSound){
+			audio.Play();}
 			//2nd rewards
 		}else{
 			db=Instantiate(defeat, new Vector3(0,0,0), Quaternion.identity)as GameObject;

@@ -262,4 +262,27 @@ public class EventTests : RoomScene
 		Assert.Null (GameObject.Find ("victory(Clone)"));
 		Assert.Equal (3000, PlayerPrefs.GetInt ("totalCoins"));
 	}
+
+	[Fact]
+	public void J22_AllSixMatchingAddTheHundredCoinBonusAndSoundOffStaysQuiet ()
+	{
+		Launch ();
+		AppController.isSound = false;
+		Application (false);
+		Room (3);
+		Make<active_jewlery> ("shownRing", 30f, 3f, j => j.jewlery = Enumerable.Range (0, 3).Select (i => SpriteOf (Blank (1, 1, Color.white))).ToArray ());
+		AppController.isCompetitionPlaying = true;
+		GameObject[] bars;
+		GameObject screen = PartyScreen (true, out bars);
+		screen.SetActive (true);
+		Engine.Frame ();
+		Click (new Vector2 (-4f, 3f));
+		AppController.playerBrandNumber = (int[])AppController.sponeBrandNumber.Clone ();
+		AppController.playerIndexNumber = (int[])AppController.sponeIndexNumber.Clone ();
+		AppController.isDesignComplete = true;
+		Engine.Run (4.2f);
+		Assert.Equal (3400, PlayerPrefs.GetInt ("totalCoins"));
+		Assert.Contains ("You have a perfect match. \n\n You have been awarded 400 coins", Engine.Labels);
+		Assert.Equal (0, screen.audio.timesPlayed);
+	}
 }
