@@ -46,7 +46,7 @@ public class dialogebox1 : MonoBehaviour
         {
             GUI.Label(new Rect(rectPosition.x - AppController.getMWidth(330), Screen.height - rectPosition.y, 0, 0), _bubbleTxt, bubbleStyle);
         }
-		if (!AppController.isceneChanged)
+		else if (!AppController.isceneChanged)
         {
 			GUI.Label(new Rect(rectPosition.x, Screen.height - rectPosition.y, 0, 0), _bubbleTxt, bubbleStyle);
 		}

@@ -44,7 +44,7 @@ public class dialogebox2 : MonoBehaviour
         {
             GUI.Label(new Rect(rectPosition.x - AppController.getMWidth(330), Screen.height - rectPosition.y, 0, 0), _bubbleTxt, bubbleStyle);
         }
-		if (!AppController.isceneChanged)
+		else if (!AppController.isceneChanged)
         {
 			GUI.Label(new Rect(rectPosition.x - AppController.getMWidth(190), rectPosition.y - AppController.getMHeight(150), 0, 0), _bubbleTxt, bubbleStyle);
 		}

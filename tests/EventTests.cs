@@ -210,7 +210,7 @@ public class EventTests : RoomScene
 		GameObject[] bars;
 		GameObject screen = PartyScreen (true, out bars);
 		GameObject box = Obj ("box", 3f, 6f, screen.transform.GetChild (0));
-		box.AddComponent<dialogebox1> ();
+		box.AddComponent<dialogebox1> ().isCongDB = true;
 		GameObject ok = Obj ("ok", 3f, -3f, box.transform);
 		ok.AddComponent<competitionconfirmed> ();
 		Make<active_jewlery> ("shownRing", 30f, 3f, j => j.jewlery = Enumerable.Range (0, 3).Select (i => SpriteOf (Blank (1, 1, Color.white))).ToArray ());
@@ -230,7 +230,7 @@ public class EventTests : RoomScene
 		Assert.Equal (new[] { 2, 2, 2, 2, 2 }, AppController.sponeIndexNumber);
 		Assert.Equal (pink, GameObject.Find ("shownHand(Clone)").transform.GetChild (0).GetChild (0).GetComponent<SpriteRenderer> ().sprite.texture.GetPixel (20, 20));
 		Assert.Equal (1, AppController.sponeJewleryBrandnumber);
-		Assert.Contains (Engine.Labels, l => l.StartsWith ("Watch this hand"));
+		Assert.Single (Engine.Labels, l => l.StartsWith ("Watch this hand"));
 		Click (ok);
 		Assert.False (AppController.isDialogue);
 
