@@ -33,13 +33,13 @@ public class musicon : MonoBehaviour {
 		// the change at once.
 		if(Utility.isClicked_2D(collider2D)&& !AppController.isDialogue){
 			
-			if(AppController.isSound)
+			if(AppController.isSound && !AppController.isMusic)
 			{
 				SoundPoolInit.activity.Call<int>("playSound", 0, false);
 			}
 
-			// When music is being turned off, the click sound can play twice, once above and once
-			// here.
+			// The click sound plays once: above when music is turned on, here when it is turned
+			// off.
 			if(AppController.isMusic){
 				
 				if(AppController.isSound)

@@ -11,8 +11,8 @@ public class playmusicnoCoins : MonoBehaviour {
 	
 
 	void Update () {
-		if(AppController.lessCoins && AppController.isSound){
-			// Play is called on every frame while both flags hold.
+		if(AppController.lessCoins && AppController.isSound && !audio.isPlaying){
+			// Play starts the clip only when it is not already playing, so it plays to its end.
 			audio.Play();
 		}
 	}

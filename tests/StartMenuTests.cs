@@ -171,6 +171,8 @@ public class StartMenuTests : Scene
 		AppController.lessCoins = true;
 		Engine.Frame ();
 		Assert.True (noCoins.audio.isPlaying);
+		Engine.Frame ();
+		Assert.Equal (1, noCoins.audio.timesPlayed);
 	}
 
 	[Fact]
