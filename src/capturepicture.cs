@@ -42,6 +42,10 @@ public class capturepicture : MonoBehaviour {
 		WebCamDevice[] camdev = WebCamTexture.devices;
 		 devicename = camdev[0].name;
 
+		// A tap while a photo is pending starts a new camera, so the one before it stops.
+		if(wct != null){
+			wct.Stop ();
+		}
 		wct = new WebCamTexture (devicename, 400, 300, 12);
 		renderer.material.mainTexture = wct;
 		wct.Play ();
@@ -54,11 +58,12 @@ public class capturepicture : MonoBehaviour {
 	frontcamchk();
 
 		
-		// Copies the current frame. The sprite covers the whole frame, then the sprite is
-		// handed over through AppController before switching objects.
+		// Copies the current frame and stops the camera. The sprite covers the whole frame, then
+		// the sprite is handed over through AppController before switching objects.
 		Texture2D snap = new Texture2D(wct.width,wct.height);
 		snap.SetPixels(wct.GetPixels());
 		snap.Apply();
+		wct.Stop ();
 
 		AppController.photonumber++;
 		AppController.createdSprite =  Sprite.Create (snap, new Rect (0, 0, snap.width, snap.height), new Vector2 (0.5f, 0.5f), 100.0f);

@@ -227,8 +227,11 @@ public class SpaPictureTests : Scene
 		WebCamTexture webcam = (WebCamTexture)capture.renderer.material.mainTexture;
 		Assert.True (webcam.isPlaying);
 		Click (capture);
+		Click (capture);
+		Assert.False (webcam.isPlaying);
+		webcam = (WebCamTexture)capture.renderer.material.mainTexture;
 		Engine.Run (2f);
-		Assert.False (capture.gameObject.activeSelf);
+		Assert.False (capture.gameObject.activeSelf || webcam.isPlaying);
 		Assert.True (shown.activeSelf);
 		Assert.Equal (new Rect (0, 0, 400, 300), AppController.createdSprite.rect);
 		Texture2D photo = AppController.createdSprite.texture;
