@@ -15,11 +15,11 @@ public class QuitDialoge : MonoBehaviour {
     public bool isCongDB;
     // Use this for initialization
 	void Awake () {
-        // Color channels run from 0 to 1, so these values clamp to full white-yellow saturation.
-        fontColor.r=244;
-        fontColor.g=229;
-        fontColor.b=32;
-        fontColor.a=255;
+        // Color channels run from 0 to 1, so the 0-255 yellow is divided by 255.
+        fontColor.r=244 / 255f;
+        fontColor.g=229 / 255f;
+        fontColor.b=32 / 255f;
+        fontColor.a=255 / 255f;
         bubbleStyle.normal.textColor = fontColor;
         _bubbleTxt = "Do you really want to\n\nQuit";
 

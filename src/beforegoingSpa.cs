@@ -20,10 +20,10 @@ public class beforegoingSpa : MonoBehaviour
 
     void Awake()
     {
-        fontColor.r = 0xf4;
-        fontColor.g = 0xe5;
-        fontColor.b = 0x20;
-        fontColor.a = 0xff;
+        fontColor.r = 0xf4 / 255f;
+        fontColor.g = 0xe5 / 255f;
+        fontColor.b = 0x20 / 255f;
+        fontColor.a = 0xff / 255f;
         bubbleStyle.normal.textColor = fontColor;
 
         _bubbleTxt = "Going To Spa will \n\ncost you 200 coins";

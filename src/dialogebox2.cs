@@ -19,10 +19,10 @@ public class dialogebox2 : MonoBehaviour
 
     void Awake()
     {
-        fontColor.r = 0xf4;
-        fontColor.g = 0xe5;
-        fontColor.b = 0x20;
-        fontColor.a = 0xff;
+        fontColor.r = 0xf4 / 255f;
+        fontColor.g = 0xe5 / 255f;
+        fontColor.b = 0x20 / 255f;
+        fontColor.a = 0xff / 255f;
         bubbleStyle.normal.textColor = fontColor;
     }
 

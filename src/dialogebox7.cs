@@ -19,10 +19,10 @@ public class dialogebox7 : MonoBehaviour
 	void Awake () {
 
 
-		fontColor.r = 244;
-		fontColor.g = 229;
-		fontColor.b = 32;
-		fontColor.a = 255;
+		fontColor.r = 244 / 255f;
+		fontColor.g = 229 / 255f;
+		fontColor.b = 32 / 255f;
+		fontColor.a = 255 / 255f;
 		bubbleStyle.normal.textColor = fontColor;
 
 		_bubbleTxt = "You need to clear \n\nprevious event first.";

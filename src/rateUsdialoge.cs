@@ -15,12 +15,12 @@ public class rateUsdialoge : MonoBehaviour {
 	
 	void Awake(){
 		
-		// Color channels are floats in the 0 to 1 range, so these values all clamp to full
-		// intensity when the text is drawn.
-		fontColor.r = 244;
-		fontColor.g = 229;
-		fontColor.b = 32;
-		fontColor.a = 255;
+		// Color channels are floats in the 0 to 1 range, so the 0-255 yellow is divided by
+		// 255.
+		fontColor.r = 244 / 255f;
+		fontColor.g = 229 / 255f;
+		fontColor.b = 32 / 255f;
+		fontColor.a = 255 / 255f;
 		this.bubbleStyle.normal.textColor = fontColor;
 		
 		_bubbleTxt = "Do you like our game?\n\nPlease give us \nyour feedback";

@@ -57,18 +57,18 @@ public class writetext : MonoBehaviour
 			}
 			else
 			{
-				fontColor.r = 244;
-				fontColor.g = 229;
-				fontColor.b = 32;
-				fontColor.a = 255;
+				fontColor.r = 244 / 255f;
+				fontColor.g = 229 / 255f;
+				fontColor.b = 32 / 255f;
+				fontColor.a = 255 / 255f;
 			}
 		}
 		else
 		{
-			fontColor.r = 244;
-			fontColor.g = 229;
-			fontColor.b = 32;
-			fontColor.a = 255;
+			fontColor.r = 244 / 255f;
+			fontColor.g = 229 / 255f;
+			fontColor.b = 32 / 255f;
+			fontColor.a = 255 / 255f;
 		}
 		bubbleStyle.normal.textColor = fontColor;
 	}

@@ -190,6 +190,7 @@ public class StartMenuTests : Scene
 		Assert.True (rate.activeSelf && AppController.isDialogue);
 		Engine.Frame ();
 		Assert.Contains (Engine.Labels, l => l.StartsWith ("Do you like our game?"));
+		Assert.Equal (new Color (244 / 255f, 229 / 255f, 32 / 255f, 1f), rate.GetComponent<rateUsdialoge> ().bubbleStyle.normal.textColor);
 		Click (close);
 		Assert.False (rate.activeSelf || AppController.isDialogue);
 		PlayerPrefs.SetInt ("RateUs", 1);
