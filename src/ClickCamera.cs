@@ -42,9 +42,12 @@ public class ClickCamera : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		if (Utility.isClicked_2D (collider2D, true)) {
+		// detected holds off a second shot until the gallery has been refreshed for this one.
+		if (Utility.isClicked_2D (collider2D, true) && !detected) {
 			Debug.Log ("hi hi Camera");
-			audio.Play ();
+			if (AppController.isSound) {
+				audio.Play ();
+			}
 			detected = true;
 			// Hides this button and home/retry so they are left out of the capture;
 			// GalleryUpdateRoutine shows them again.

@@ -10,6 +10,7 @@ public class soap_bubble_removal : MonoBehaviour {
 	SpriteRenderer[] soap_bubbles_render = new SpriteRenderer[30];
 	Color[] bubbles_color = new Color[30];
 	int a;
+	bool chk;
 	
 	void Awake () {
 		for (int i = 0; i < soap_bubbles.Length; i++) {
@@ -47,10 +48,12 @@ public class soap_bubble_removal : MonoBehaviour {
 			}
 				
 		}
-		// The count never resets, so once reached, every later call logs and activates again.
-		if (a >= soap_bubbles.Length) {
+		// The count never resets, so chk makes the log and the pointer happen once, as in
+		// dirt_removal.
+		if (a >= soap_bubbles.Length && !chk) {
 			Logs.LogIncrement("TidyUp");
 			creamPointer.SetActive(true);
+			chk = true;
 		}
 	}
 	
