@@ -246,8 +246,8 @@ public class EventTests : RoomScene
 		Assert.True (AppController.isCompetitionCompleted);
 	}
 
-	[Fact]
-	public void J22_WithoutAMatchTheCompetitionIsLost ()
+	/// <summary>A competition under way in the room with sendy item 3 and jewellery item 2 owned: the shown ring and hand.</summary>
+	GameObject Competition ()
 	{
 		Launch ();
 		Room (3);
@@ -256,6 +256,13 @@ public class EventTests : RoomScene
 		GameObject[] bars;
 		GameObject screen = PartyScreen (true, out bars);
 		screen.SetActive (true);
+		return screen;
+	}
+
+	[Fact]
+	public void J22_WithoutAMatchTheCompetitionIsLost ()
+	{
+		Competition ();
 		AppController.isDesignComplete = true;
 		Engine.Run (4.2f);
 		Assert.NotNull (GameObject.Find ("defeat(Clone)"));
@@ -266,15 +273,9 @@ public class EventTests : RoomScene
 	[Fact]
 	public void J22_AllSixMatchingAddTheHundredCoinBonusAndSoundOffStaysQuiet ()
 	{
-		Launch ();
+		GameObject screen = Competition ();
 		AppController.isSound = false;
 		Application (false);
-		Room (3);
-		Make<active_jewlery> ("shownRing", 30f, 3f, j => j.jewlery = Enumerable.Range (0, 3).Select (i => SpriteOf (Blank (1, 1, Color.white))).ToArray ());
-		AppController.isCompetitionPlaying = true;
-		GameObject[] bars;
-		GameObject screen = PartyScreen (true, out bars);
-		screen.SetActive (true);
 		Engine.Frame ();
 		Click (new Vector2 (-4f, 3f));
 		AppController.playerBrandNumber = (int[])AppController.sponeBrandNumber.Clone ();
