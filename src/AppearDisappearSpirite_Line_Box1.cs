@@ -213,7 +213,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 
 																float tempyy = miniY;
 																for (int x = (int)miniX + stepSize; x <= (int)maxiX; x += stepSize) {
-																		tempyy = ((float)slope * x) + b;
+																		tempyy = (slope * x) + b;
 
 																		PaintIt (new Vector2 (x, tempyy));
 																}
@@ -238,7 +238,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 																float tempxx = miniX;
 																for (int x = (int)miniY + stepSize; x <= (int)maxiY; x += stepSize) {
 																		
-																		tempxx += (1 / (float)slope) * stepSize;
+																		tempxx += (1 / slope) * stepSize;
 																		PaintIt (new Vector2 (tempxx, x));										
 																}
 

@@ -40,7 +40,7 @@ public class notEnoughAccessories : MonoBehaviour
 
 				// GUI y runs top-down while screen points run bottom-up, hence Screen.height minus
 				// y below.
-				rectPosition = (Vector2)Camera.main.WorldToScreenPoint (gameObject.transform.position);
+				rectPosition = Camera.main.WorldToScreenPoint (gameObject.transform.position);
 				// Base size 50 is rescaled each frame through AppController.getMWidth.
 				bubbleStyle.fontSize = Mathf.FloorToInt (AppController.getMWidth (fontSize));
 		// Hidden while a scene change is in progress.
