@@ -457,8 +457,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 			AppController.trendOnFinger [toRefresh-1] = AppController.lastNailPolishSuns;
 		}
 		
-		Color[] colorsToApply = new Color[originalSpriteTexture.width * originalSpriteTexture.height];
-		colorsToApply = originalSpriteTexture.GetPixels (0, 0, originalSpriteTexture.width, originalSpriteTexture.height);
+		Color[] colorsToApply = originalSpriteTexture.GetPixels (0, 0, originalSpriteTexture.width, originalSpriteTexture.height);
 		
 		// Alpha is zeroed on the source colours so the nail is bare again while each pixel keeps
 		// its colour for later reveals.
@@ -487,8 +486,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 	/// it in the same frames also reset.
 	/// </summary>
 	public void ColorReset(){
-		Color[] colorsToApply = new Color[originalSpriteTexture.width * originalSpriteTexture.height];
-		colorsToApply = originalSpriteTexture.GetPixels (0, 0, originalSpriteTexture.width, originalSpriteTexture.height);
+		Color[] colorsToApply = originalSpriteTexture.GetPixels (0, 0, originalSpriteTexture.width, originalSpriteTexture.height);
 		
 		for (int i = 0; i < colorsToApply.Length; i++) {
 			colorsToApply [i].a = 0;

@@ -190,7 +190,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 
 																PaintIt (new Vector2 (miniX, miniY));
 																float tempxx = miniX;
-																for (int x = (int)miniY + stepSize + 0; x <= (int)maxiY; x += stepSize) {
+																for (int x = (int)miniY + stepSize; x <= (int)maxiY; x += stepSize) {
 																		PaintIt (new Vector2 (tempxx, x));										
 																}
 														} else if (slope > -1f && slope < 1f) {

@@ -99,8 +99,7 @@ public class InviteFriends : MonoBehaviour {
 		
 		Debug.Log("responseObject : "+responseObject.Count); 
 		
-		List<object> dataListCurrentuserFriends = new List<object>();
-		dataListCurrentuserFriends = (List<object>) responseObject["data"];
+		List<object> dataListCurrentuserFriends = (List<object>) responseObject["data"];
 		int _friendCount = dataListCurrentuserFriends.Count;
 		Debug.Log("Found friends on FB, _friendCount ... " + _friendCount);
 	
@@ -184,8 +183,7 @@ public class InviteFriends : MonoBehaviour {
 		
 		Debug.Log("responseObject : "+responseObject.Count); 
 		
-		List<object> dataList = new List<object>();
-		dataList = (List<object>) responseObject["to"];
+		List<object> dataList = (List<object>) responseObject["to"];
 		int _friendCount = dataList.Count;
 		Debug.Log("_friendCount "+_friendCount); 
 		if(_friendCount>0)

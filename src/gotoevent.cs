@@ -5,7 +5,6 @@ public class gotoevent : MonoBehaviour {
 	public bool chk2;
 	public bool chk3;
 	public bool chk4;
-	private int dummy;
 	public GameObject competition;
 	public GameObject db;
 	public GameObject dialogeNotEnoughtAccessories;
@@ -33,9 +32,8 @@ public class gotoevent : MonoBehaviour {
 				// Playing needs at least one purchased polish brand and one jewellery brand, since
 				// the auto hands choose from those lists.
 				if(AppController.purchasedBrands.Count>0 && AppController.jewleryPurchasedBrands.Count>0){
-					dummy=AppController.eventNumber * 5 +5;
 					AppController.spawnNewHand=true;
-					AppController.eventSuns=dummy;
+					AppController.eventSuns=AppController.eventNumber * 5 +5;
 					AppController.eventSelectedForPlaying=AppController.eventNumber;
 					AppController.isEventPlaying=true;
 					// A new event is judged on its own design only.
@@ -58,15 +56,13 @@ public class gotoevent : MonoBehaviour {
 			// The later slots only open db and record the target; they do not set isEventPlaying
 			// here.
 			if(chk2){
-				dummy=(AppController.eventNumber+1) * 5 +5;
-				AppController.eventSuns=dummy;
+				AppController.eventSuns=(AppController.eventNumber+1) * 5 +5;
 				AppController.eventSelectedForPlaying=AppController.eventNumber;
 				db.SetActive(true);
 				gameObject.transform.parent.gameObject.SetActive(false);
 			}
 			if(chk3){
-				dummy=(AppController.eventNumber+2) * 5 +5;
-				AppController.eventSuns=dummy;
+				AppController.eventSuns=(AppController.eventNumber+2) * 5 +5;
 				AppController.eventSelectedForPlaying=AppController.eventNumber;
 				AppController.isCompetitionPlaying=false;
 				AppController.isChangeColor=true;
@@ -74,8 +70,7 @@ public class gotoevent : MonoBehaviour {
 				gameObject.transform.parent.gameObject.SetActive(false);
 			}
 			if(chk4){
-				dummy=(AppController.eventNumber+3) * 5 +5;
-				AppController.eventSuns=dummy;
+				AppController.eventSuns=(AppController.eventNumber+3) * 5 +5;
 				AppController.eventSelectedForPlaying=AppController.eventNumber;
 				AppController.isCompetitionPlaying=false;
 				db.SetActive(true);

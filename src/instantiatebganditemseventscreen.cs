@@ -58,7 +58,7 @@ public class instantiatebganditemseventscreen : MonoBehaviour {
 		gameObject.GetComponent<SpriteRenderer>().sprite = backgrounds [bginstantiater]; 
 		
 		itemNumber = Random.Range (1, 9);
-		item = Instantiate (items [itemNumber - 1], new Vector3 (0+0,0+0,0), transform.rotation)as GameObject;
+		item = Instantiate (items [itemNumber - 1], new Vector3 (0,0,0), transform.rotation)as GameObject;
 						item.transform.parent=gameObject.transform;
 		
 		// Events wait 5 seconds before the first hand appears.

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class scrollright : MonoBehaviour {
 	public GameObject cam;
-	private float xpos = default(float);
+	private float xpos;
 	private bool isMoving;
 	private float initialPos;
 	private float speed;
