@@ -190,8 +190,8 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 
 																PaintIt (new Vector2 (miniX, miniY));
 																float tempxx = miniX;
-																for (int x = (int)miniY + stepSize; x <= (int)maxiY; x += stepSize) {
-																		PaintIt (new Vector2 (tempxx, x));										
+																for (int y = (int)miniY + stepSize; y <= (int)maxiY; y += stepSize) {
+																		PaintIt (new Vector2 (tempxx, y));										
 																}
 														} else if (slope > -1f && slope < 1f) {
 																// Shallow segment (|slope| < 1): step along x and
@@ -236,10 +236,10 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 																PaintIt (new Vector2 (miniX, miniY));
 
 																float tempxx = miniX;
-																for (int x = (int)miniY + stepSize; x <= (int)maxiY; x += stepSize) {
+																for (int y = (int)miniY + stepSize; y <= (int)maxiY; y += stepSize) {
 																		
 																		tempxx += (1 / slope) * stepSize;
-																		PaintIt (new Vector2 (tempxx, x));										
+																		PaintIt (new Vector2 (tempxx, y));										
 																}
 
 														}
@@ -333,7 +333,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 								}
 						}
 
-						Color[] getColor = maskedSpriteTexture.GetPixels (boundaryLeft, boundaryBottom, boundaryWidth, boundaryHeight);
+						Color[] maskColors = maskedSpriteTexture.GetPixels (boundaryLeft, boundaryBottom, boundaryWidth, boundaryHeight);
 
 						Color[] brushByBrush = brushTexture.GetPixels (apixelX, apixelY, boundaryWidth, boundaryHeight);
 
@@ -343,7 +343,7 @@ public class AppearDisappearSpirite_Line_Box1 : MonoBehaviour {
 						// pixel in each. A transparent brush pixel keeps the current mask pixel.
 						for (int i = 0; i < colors.Length; i++) {
 								if (brushByBrush [i].a == 0.0f) {
-										colors [i] = getColor [i];
+										colors [i] = maskColors [i];
 								}
 								// Keeps paint inside the nail outline.
 								if (nailTx[i].a == 0.0f) {									//edge of nail
