@@ -556,11 +556,11 @@ public class undobtn : UnityEngine.MonoBehaviour
 			// 10. For index 3, increment 20 and base 50, the price is 2*20+50 = 90, and 90/10 = 9
 			// gems are subtracted. The division is integer, so the remainder is dropped. As in
 			// usejewelry, tattoos (brand 4) and items outside an event granted none to take back.
-			string[] array = this.temp.name.Split(new string[]
+			string[] tokens = this.temp.name.Split(new string[]
 			{
 				"(Clone)"
 			}, System.StringSplitOptions.RemoveEmptyEntries);
-			this.indexNo = System.Convert.ToInt32(array[0]);
+			this.indexNo = System.Convert.ToInt32(tokens[0]);
 			this.price = (this.indexNo - 1) * loadingtime.incrementValues[(int)AppController.allbrandNumberUsed[AppController.allbrandNumberUsed.Count - 1] - 1] + loadingtime.basePriceValues[(int)AppController.allbrandNumberUsed[AppController.allbrandNumberUsed.Count - 1] - 1];
 			this.sun = this.price / 10;
 			if (AppController.isEventPlaying && (int)AppController.allbrandNumberUsed[AppController.allbrandNumberUsed.Count - 1] != 4)
@@ -608,11 +608,11 @@ public class useNailPolish : UnityEngine.MonoBehaviour
 		AppController.nailPolishBottle = null;
 		this.cam = UnityEngine.GameObject.Find("Main Camera");
 		this.initPos = base.gameObject.transform.position;
-		string[] array = base.gameObject.name.Split(new string[]
+		string[] tokens = base.gameObject.name.Split(new string[]
 		{
 			"(Clone)"
 		}, System.StringSplitOptions.RemoveEmptyEntries);
-		this.indexNo = System.Convert.ToInt32(array[0]);
+		this.indexNo = System.Convert.ToInt32(tokens[0]);
 		this.price = (this.indexNo - 1) * loadingtime.incrementValues[this.brandNumber - 1] + loadingtime.basePriceValues[this.brandNumber - 1];
 		this.sun = this.price / 5;
 	}
@@ -689,11 +689,11 @@ public class usejewelry : UnityEngine.MonoBehaviour
 	private void Awake()
 	{
 		this.initPos = base.gameObject.transform.position;
-		string[] array = base.gameObject.name.Split(new string[]
+		string[] tokens = base.gameObject.name.Split(new string[]
 		{
 			"(Clone)"
 		}, System.StringSplitOptions.RemoveEmptyEntries);
-		this.indexNo = System.Convert.ToInt32(array[0]);
+		this.indexNo = System.Convert.ToInt32(tokens[0]);
 		this.price = (this.indexNo - 1) * loadingtime.incrementValues[this.brandNumber - 1] + loadingtime.basePriceValues[this.brandNumber - 1];
 		this.sun = this.price / 10;
 	}
@@ -904,16 +904,16 @@ public class changeNailShape : UnityEngine.MonoBehaviour
 	}
 	private void ApplyColorAuto()
 	{
-		UnityEngine.Color[] array = new UnityEngine.Color[this.originalSpriteTexture.width * this.originalSpriteTexture.height];
+		UnityEngine.Color[] maskedPixels = new UnityEngine.Color[this.originalSpriteTexture.width * this.originalSpriteTexture.height];
 		UnityEngine.Color[] pixels = this.nailTexture.GetPixels(0, 0, this.originalSpriteTexture.width, this.originalSpriteTexture.height);
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < maskedPixels.Length; i++)
 		{
 			if (pixels[i].a == 0f)
 			{
-				array[i].a = 0f;
+				maskedPixels[i].a = 0f;
 			}
 		}
-		this.maskedSpriteTexture.SetPixels(0, 0, this.originalSpriteTexture.width, this.originalSpriteTexture.height, array);
+		this.maskedSpriteTexture.SetPixels(0, 0, this.originalSpriteTexture.width, this.originalSpriteTexture.height, maskedPixels);
 		this.maskedSpriteTexture.Apply();
 	}
 	private void CreateDummySprite()
