@@ -93,7 +93,7 @@ public class InviteFriends : MonoBehaviour {
 	/// <summary>
 	/// Expects a JSON object holding a "data" array and returns that list as it stands.
 	/// </summary>
-	private static List<object> DeserializeJSONFriendss( string response  )
+	private static List<object> DeserializeJSONFriendList( string response  )
 	{
 		var responseObject = Json.Deserialize( response ) as Dictionary<string,object>;
 		
@@ -120,7 +120,7 @@ public class InviteFriends : MonoBehaviour {
 		}
 		Debug.Log("result.Text "+result.Text);
 
-		friends=DeserializeJSONFriendss(result.Text);
+		friends=DeserializeJSONFriendList(result.Text);
 		Debug.Log("friendssss "+friends.Count);
 		
 	}
