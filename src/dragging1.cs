@@ -55,13 +55,13 @@ public class dragging1 : MonoBehaviour {
 				if (chk) {
 
 				} else if (!AppController.isCompetitionPlaying && !AppController.isEventPlaying) {
-					Transform pos;
+					Transform parent;
 					if (gameObject.transform.position.x <= 0) {
-						pos = AppController.refrence.transform.GetChild (4).transform;
-						gameObject.transform.parent = pos;
+						parent = AppController.refrence.transform.GetChild (4).transform;
+						gameObject.transform.parent = parent;
 					} else {
-						pos = AppController.refrence.transform.GetChild (4).GetChild (0).transform;
-						gameObject.transform.parent = pos;
+						parent = AppController.refrence.transform.GetChild (4).GetChild (0).transform;
+						gameObject.transform.parent = parent;
 					}
 				}
 				objectDetected = false;
