@@ -43,7 +43,7 @@ public class AppController : MonoBehaviour
 
     public static bool isFrameMoved = false;
 
-    public static int[] Record_nailPolish = new int[0x4e];
+    public static int[] Record_nailPolish = new int[78];
 
     public static bool isSimpleDesignComplete;
 

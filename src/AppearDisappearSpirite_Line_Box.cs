@@ -43,7 +43,7 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 	Texture2D nailTexture;
 	Color maskColor;
 	bool isMaskColor;
-	#region [Untiy Methods]
+	#region [Unity Methods]
 	bool detected;
 
 	void Start()
