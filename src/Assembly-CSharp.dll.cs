@@ -12,9 +12,6 @@ public class showOnlyOneBrand : UnityEngine.MonoBehaviour
 	public float[] yPositions;
 	private int xChk;
 	private int yChk;
-	public showOnlyOneBrand()
-	{
-	}
 	private void Start()
 	{
 	}
@@ -372,9 +369,6 @@ public class sliderbtn : UnityEngine.MonoBehaviour
 	private float forceVariable;
 	private UnityEngine.Rigidbody2D app;
 	private bool chk2;
-	public sliderbtn()
-	{
-	}
 	private void Awake()
 	{
 	}
@@ -444,9 +438,6 @@ public class sliderbtn : UnityEngine.MonoBehaviour
 public class tutorialChanger : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.Sprite[] allTutorials;
-	public tutorialChanger()
-	{
-	}
 	private void Start()
 	{
 	}
@@ -483,9 +474,6 @@ public class tutorialcrpssclicked : UnityEngine.MonoBehaviour
 	public UnityEngine.GameObject parent;
 	public bool isParented;
 	public UnityEngine.GameObject dialogueToActive;
-	public tutorialcrpssclicked()
-	{
-	}
 	private void Awake()
 	{
 	}
@@ -524,9 +512,6 @@ public class undobtn : UnityEngine.MonoBehaviour
 	private UnityEngine.GameObject temp;
 	private UnityEngine.GameObject[] temporarystorage;
 	private int[] temporaryintstorage;
-	public undobtn()
-	{
-	}
 	private void Start()
 	{
 	}
@@ -595,9 +580,6 @@ public class useNailPolish : UnityEngine.MonoBehaviour
 	public int price;
 	public int sun;
 	public UnityEngine.GameObject cam;
-	public useNailPolish()
-	{
-	}
 	/// <summary>
 	/// The bottle's index comes from its clone name, as in "3(Clone)". brandNumber is 1-based and
 	/// indexes the loadingtime price tables at brandNumber - 1. The gem value here is a fifth of
@@ -679,9 +661,6 @@ public class usejewelry : UnityEngine.MonoBehaviour
 	public int sun;
 	public int brandNumber;
 	private int indexNo;
-	public usejewelry()
-	{
-	}
 	/// <summary>
 	/// Same name-based price rule as useNailPolish, but the gem value is a tenth of the price.
 	/// undobtn relies on this same divisor.
@@ -757,9 +736,6 @@ public class usejewelry : UnityEngine.MonoBehaviour
 public class instantiateSelectedBrandshowroom : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject[] allBrands;
-	public instantiateSelectedBrandshowroom()
-	{
-	}
 	/// <summary>
 	/// brandSelected is 1-based. allBrands needs an entry for every brand number that can be
 	/// selected.
@@ -779,9 +755,6 @@ public class visitshop : UnityEngine.MonoBehaviour
 {
 	public int scene;
 	public UnityEngine.GameObject loading;
-	public visitshop()
-	{
-	}
 	private void Start()
 	{
 	}
@@ -798,9 +771,6 @@ public class visitshop : UnityEngine.MonoBehaviour
 }
 public class ParticleSortingLayer : UnityEngine.MonoBehaviour
 {
-	public ParticleSortingLayer()
-	{
-	}
 	/// <summary>
 	/// Puts the particles on the "fg" sorting layer with order 4, so they draw over the sprites
 	/// sorted beneath them.
@@ -823,9 +793,6 @@ public class bubbles_activation : UnityEngine.MonoBehaviour
 	/// </summary>
 	private UnityEngine.SpriteRenderer[] soap_bubbles_render = new UnityEngine.SpriteRenderer[30];
 	private UnityEngine.Color[] bubbles_color = new UnityEngine.Color[30];
-	public bubbles_activation()
-	{
-	}
 	private void Awake()
 	{
 		for (int i = 0; i < this.soap_bubbles.Length; i++)
@@ -887,9 +854,6 @@ public class changeNailShape : UnityEngine.MonoBehaviour
 	private UnityEngine.Texture2D nailTexture;
 	public UnityEngine.Sprite[] allNails;
 	public bool isShine;
-	public changeNailShape()
-	{
-	}
 	private void Awake()
 	{
 		if (this.isShine)
@@ -943,9 +907,6 @@ public class changeNailShape : UnityEngine.MonoBehaviour
 public class creamactivation : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject creamPointer;
-	public creamactivation()
-	{
-	}
 	private void Start()
 	{
 	}
@@ -972,9 +933,6 @@ public class dirt_removal : UnityEngine.MonoBehaviour
 	/// </summary>
 	private UnityEngine.SpriteRenderer[] dirt_render = new UnityEngine.SpriteRenderer[5];
 	private UnityEngine.Color[] dirt_color = new UnityEngine.Color[5];
-	public dirt_removal()
-	{
-	}
 	private void Start()
 	{
 		for (int i = 0; i < 5; i++)
@@ -1040,9 +998,6 @@ public class dragging : UnityEngine.MonoBehaviour
 	/// cleared at the end of every touched frame.
 	/// </summary>
 	private static bool objectDetected = false;
-	public dragging()
-	{
-	}
 	private void Awake()
 	{
 		if (this.chk2)
