@@ -34,7 +34,7 @@ public class EventTests : RoomScene
 	}
 
 	[Fact]
-	public void J21_EventListStartsTheNextEventOnlyWithAccessories ()
+	public void EventListStartsTheNextEventOnlyWithAccessories ()
 	{
 		Launch ();
 		PlayerPrefs.SetInt ("eventswon", 2);
@@ -140,7 +140,7 @@ public class EventTests : RoomScene
 	}
 
 	[Fact]
-	public void J21_APlayedEventIsScoredAndWonAfterTwentyTwoSeconds ()
+	public void APlayedEventIsScoredAndWonAfterTwentyTwoSeconds ()
 	{
 		Launch ();
 		PlayerPrefs.SetInt ("eventswon", 2);
@@ -184,7 +184,7 @@ public class EventTests : RoomScene
 	}
 
 	[Fact]
-	public void J21_GivingUpResetsTheEventAndReloadsTheLevel ()
+	public void GivingUpResetsTheEventAndReloadsTheLevel ()
 	{
 		UnityEngine.Application.LoadLevel (3);
 		Engine.Frame ();
@@ -200,7 +200,7 @@ public class EventTests : RoomScene
 	}
 
 	[Fact]
-	public void J22_MatchingTheShownHandWinsFiftyCoinsANail ()
+	public void MatchingTheShownHandWinsFiftyCoinsANail ()
 	{
 		Launch ();
 		PlayerPrefs.SetInt ("handHoldingTutorial", 3);
@@ -260,7 +260,7 @@ public class EventTests : RoomScene
 	}
 
 	[Fact]
-	public void J22_WithoutAMatchTheCompetitionIsLost ()
+	public void WithoutAMatchTheCompetitionIsLost ()
 	{
 		Competition ();
 		AppController.isDesignComplete = true;
@@ -271,7 +271,7 @@ public class EventTests : RoomScene
 	}
 
 	[Fact]
-	public void J22_AllSixMatchingAddTheHundredCoinBonusAndSoundOffStaysQuiet ()
+	public void AllSixMatchingAddTheHundredCoinBonusAndSoundOffStaysQuiet ()
 	{
 		GameObject screen = Competition ();
 		AppController.isSound = false;

@@ -11,7 +11,7 @@ public class HandTutorialTests : Scene
 	}
 
 	[Fact]
-	public void J7_HandTypeColourArrowsFrameAndTick ()
+	public void HandTypeColourArrowsFrameAndTick ()
 	{
 		Sprite[] shapes = Sprites (4);
 		GameObject hand = Obj ("hand", 0f, 3f), left = Obj ("left", -4f, -3f), right = Obj ("right", 4f, -3f), tick = Obj ("tick", 0f, -3f);
@@ -55,7 +55,7 @@ public class HandTutorialTests : Scene
 	}
 
 	[Fact]
-	public void J7_LaterRunsLetEveryHandReactAndSpawnTheChosenColour ()
+	public void LaterRunsLetEveryHandReactAndSpawnTheChosenColour ()
 	{
 		PlayerPrefs.SetInt ("handHoldingTutorial", 1);
 		Sprite[] shapes = Sprites (4);
@@ -74,7 +74,7 @@ public class HandTutorialTests : Scene
 	}
 
 	[Fact]
-	public void J7_SpawnedHandsTakeTheChosenColourAndMoveAsideInEvents ()
+	public void SpawnedHandsTakeTheChosenColourAndMoveAsideInEvents ()
 	{
 		Sprite[] colours = Sprites (4);
 		AppController.handColorSelected = 3;
@@ -94,7 +94,7 @@ public class HandTutorialTests : Scene
 	}
 
 	[Fact]
-	public void J8_TutorialObjectsHideOnceTheirStageIsPast ()
+	public void TutorialObjectsHideOnceTheirStageIsPast ()
 	{
 		AppController.item_Purchased = 2;
 		Assert.False (Make<jewlerstoretutorialHandler> ("jewelTutorial", 40f, 0f).gameObject.activeSelf);
@@ -168,7 +168,7 @@ public class HandTutorialTests : Scene
 	}
 
 	[Fact]
-	public void J8_HintsFollowTheSavedStage ()
+	public void HintsFollowTheSavedStage ()
 	{
 		AppController.item_Purchased = 2;
 		GameObject first = Holder ();
@@ -186,7 +186,7 @@ public class HandTutorialTests : Scene
 	}
 
 	[Fact]
-	public void J8_CrossTutorialPicturesAndArrows ()
+	public void CrossTutorialPicturesAndArrows ()
 	{
 		PlayerPrefs.SetInt ("handHoldingTutorial", 3);
 		AppController.item_Purchased = 1;

@@ -7,7 +7,7 @@ using Xunit;
 public class MakeupRoomTests : RoomScene
 {
 	[Fact]
-	public void J14_RoomLaysOutOwnedItemsAndSpawnsTheChosenHand ()
+	public void RoomLaysOutOwnedItemsAndSpawnsTheChosenHand ()
 	{
 		Launch ();
 		Room ();
@@ -51,7 +51,7 @@ public class MakeupRoomTests : RoomScene
 	}
 
 	[Fact]
-	public void J15_BrandFilterShowsOnlyTickedBrandsInOneGrid ()
+	public void BrandFilterShowsOnlyTickedBrandsInOneGrid ()
 	{
 		Launch ();
 		Room ();
@@ -93,7 +93,7 @@ public class MakeupRoomTests : RoomScene
 	}
 
 	[Fact]
-	public void J16_PolishPaintsInsideTheNailAlongTheStroke ()
+	public void PolishPaintsInsideTheNailAlongTheStroke ()
 	{
 		GameObject app;
 		GameObject[] fingers = OpenPolish (out app);
@@ -150,7 +150,7 @@ public class MakeupRoomTests : RoomScene
 
 	/// <summary>A tap on a 4:3 screen under the fixed 16:9 camera paints or erases under the touch and shows at once.</summary>
 	[Fact]
-	public void J16_TapLayersPaintAndEraseUnderTheTouchOnAnyScreen ()
+	public void TapLayersPaintAndEraseUnderTheTouchOnAnyScreen ()
 	{
 		UnityEngine.Screen.height = 960;
 		GameObject nail = Obj ("nail", 0f, 0f);
@@ -191,7 +191,7 @@ public class MakeupRoomTests : RoomScene
 	}
 
 	[Fact]
-	public void J17_TheEraserClearsThePolish ()
+	public void TheEraserClearsThePolish ()
 	{
 		GameObject app;
 		GameObject[] fingers = OpenPolish (out app);
@@ -208,7 +208,7 @@ public class MakeupRoomTests : RoomScene
 	}
 
 	[Fact]
-	public void J18_JewelleryCopiesAreRecordedAndUndone ()
+	public void JewelleryCopiesAreRecordedAndUndone ()
 	{
 		Launch ();
 		GameObject app = Application (false);
@@ -259,7 +259,7 @@ public class MakeupRoomTests : RoomScene
 	}
 
 	[Fact]
-	public void J19_AnOwnedItemDraggedToTheDustbinIsDeleted ()
+	public void AnOwnedItemDraggedToTheDustbinIsDeleted ()
 	{
 		Launch ();
 		GameObject app = Application (false);
@@ -301,7 +301,7 @@ public class MakeupRoomTests : RoomScene
 	}
 
 	[Fact]
-	public void J20_DoneFinishesFreePlayEventsAndCompetitions ()
+	public void DoneFinishesFreePlayEventsAndCompetitions ()
 	{
 		Launch ();
 		GameObject events = Obj ("events", 40f, 0f), competition = Obj ("competition", 40f, 5f), undo = Obj ("undo", 40f, 10f);

@@ -37,7 +37,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J9_BrandStoreBuildsCabinetsPricesAndHidesOwnedBottles ()
+	public void BrandStoreBuildsCabinetsPricesAndHidesOwnedBottles ()
 	{
 		Launch ();
 		int[] owned = new int[78];
@@ -67,7 +67,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J9_ShelvesForAccessoriesAndTheBrandGates ()
+	public void ShelvesForAccessoriesAndTheBrandGates ()
 	{
 		Launch ();
 		AppController.brandSelected = 2;
@@ -105,7 +105,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J10_BuyingAnItemTakesCoinsRecordsItAndCongratulates ()
+	public void BuyingAnItemTakesCoinsRecordsItAndCongratulates ()
 	{
 		Launch ();
 		PlayerPrefs.SetInt ("handHoldingTutorial", 3);
@@ -134,7 +134,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J10_TooFewCoinsOrNoRoomShowTheirDialogues ()
+	public void TooFewCoinsOrNoRoomShowTheirDialogues ()
 	{
 		Launch ();
 		PlayerPrefs.SetInt ("handHoldingTutorial", 3);
@@ -163,7 +163,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J11_ShelfArrowsScrollByOneScreenWithinTheLimits ()
+	public void ShelfArrowsScrollByOneScreenWithinTheLimits ()
 	{
 		AppController.Max_POS = 12.8f;
 		scrollright right = Make<scrollright> ("right", 5f, -3f, s => s.cam = cameraObject);
@@ -187,7 +187,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J11_DragPansTheCameraWithinItsLimits ()
+	public void DragPansTheCameraWithinItsLimits ()
 	{
 		AppController.Max_POS = 12.8f;
 		cameraObject.AddComponent<MoveCameraHorizontal1> ().minpos = 0f;
@@ -202,7 +202,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J12_ACabinetCostsFiveThousandCoins ()
+	public void ACabinetCostsFiveThousandCoins ()
 	{
 		Launch ();
 		GameObject more = Dialog ("getmorecoins");
@@ -218,7 +218,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J13_TheLowCoinsDialogueOpensTheStoreOrCloses ()
+	public void TheLowCoinsDialogueOpensTheStoreOrCloses ()
 	{
 		GameObject dialogue = Obj ("getmorecoins", 0f, 5f);
 		dialogue.GetComponent<BoxCollider2D> ().enabled = false;
@@ -237,7 +237,7 @@ public class ShopTests : Scene
 	}
 
 	[Fact]
-	public void J13_CoinStoreAsksTheBillingStoreWhichAnswersUnpaid ()
+	public void CoinStoreAsksTheBillingStoreWhichAnswersUnpaid ()
 	{
 		Launch ();
 		GameObject iab = new GameObject ("OpenIAB");

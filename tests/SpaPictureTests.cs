@@ -8,7 +8,7 @@ using Xunit;
 public class SpaPictureTests : Scene
 {
 	[Fact]
-	public void J23_TheSpaCostsTwoHundredCoins ()
+	public void TheSpaCostsTwoHundredCoins ()
 	{
 		Launch ();
 		PlayerPrefs.SetInt ("handHoldingTutorial", 3);
@@ -68,7 +68,7 @@ public class SpaPictureTests : Scene
 	}
 
 	[Fact]
-	public void J24_BrushAndSoapCleanTheHand ()
+	public void BrushAndSoapCleanTheHand ()
 	{
 		GameObject[] dirt = Enumerable.Range (0, 5).Select (i => Spot ("dirt" + i, -4f + 2f * i, 1f)).ToArray ();
 		GameObject creamPointer = Obj ("creamPointer", 40f, 40f), brushPointer = Obj ("brushPointer", 40f, 40f);
@@ -136,7 +136,7 @@ public class SpaPictureTests : Scene
 	}
 
 	[Fact]
-	public void J25_ChoosingANailShapeChangesEveryNail ()
+	public void ChoosingANailShapeChangesEveryNail ()
 	{
 		Sprite[] designs = Enumerable.Range (0, 3).Select (i => SpriteOf (Blank (1, 1, Color.white))).ToArray ();
 		GameObject bg = Obj ("bg", 40f, 0f), shower = Obj ("shower", 40f, 2f), market = Obj ("market", 40f, 4f), back = Obj ("back", 6f, 3f);
@@ -187,7 +187,7 @@ public class SpaPictureTests : Scene
 	}
 
 	[Fact]
-	public void J26_ScreenshotIsWrittenCountedAndTheGalleryRefreshed ()
+	public void ScreenshotIsWrittenCountedAndTheGalleryRefreshed ()
 	{
 		GameObject home = Obj ("home", 40f, 0f), retry = Obj ("retry", 40f, 2f);
 		home.SetActive (true);
@@ -214,7 +214,7 @@ public class SpaPictureTests : Scene
 	}
 
 	[Fact]
-	public void J27_APhotoFromTheCameraIsSavedAndShown ()
+	public void APhotoFromTheCameraIsSavedAndShown ()
 	{
 		Launch ();
 		GameObject shown = Obj ("shown", 40f, 0f);
@@ -247,7 +247,7 @@ public class SpaPictureTests : Scene
 	}
 
 	[Fact]
-	public void J28_AGalleryPictureIsScaledToTheScreen ()
+	public void AGalleryPictureIsScaledToTheScreen ()
 	{
 		byte[] rgba = {
 			255, 0, 0, 255, 0, 255, 0, 255, 0, 0, 255, 255, 255, 255, 255, 255,

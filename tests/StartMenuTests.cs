@@ -18,7 +18,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J1_FirstLaunchSavesDefaultsAndLoadsLevelOneAfterFiveSeconds ()
+	public void FirstLaunchSavesDefaultsAndLoadsLevelOneAfterFiveSeconds ()
 	{
 		Splash ();
 		Assert.Equal (3000, PlayerPrefs.GetInt ("totalCoins"));
@@ -36,7 +36,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J1_LaterLaunchReadsTheSavesAndWritesNoDefaults ()
+	public void LaterLaunchReadsTheSavesAndWritesNoDefaults ()
 	{
 		PlayerPrefs.SetInt ("ArrayInit", 0);
 		PlayerPrefs.SetInt ("totalCoins", 1234);
@@ -57,7 +57,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J2_SceneButtonsLoadTheirLevels ()
+	public void SceneButtonsLoadTheirLevels ()
 	{
 		GameObject loading = Prefab ("loading");
 		Press<playbtn> (2, b => b.scene = 2);
@@ -80,7 +80,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J2_ButtonsWaitForTheDialogueAndTheTutorialStage ()
+	public void ButtonsWaitForTheDialogueAndTheTutorialStage ()
 	{
 		AppController.isDialogue = true;
 		Click (Make<playbtn> ("play", 0f, 0f, b => b.scene = 2));
@@ -97,7 +97,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J3_MusicStartsOnceAndSurvivesLevelLoads ()
+	public void MusicStartsOnceAndSurvivesLevelLoads ()
 	{
 		SoundInit music = Make<SoundInit> ("GamePlayM", 0f, 0f, s => s.SoundClip = new AudioClip ());
 		AudioSource source = music.GetComponent<AudioSource> ();
@@ -133,7 +133,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J3_TogglesSwitchMusicAndSoundAndTheClickSoundFollows ()
+	public void TogglesSwitchMusicAndSoundAndTheClickSoundFollows ()
 	{
 		GameObject musicOff = Obj ("musicOff", -2f, 2f), soundOff = Obj ("soundOff", 2f, 2f);
 		GameObject m = Obj ("musicon", -2f, 0f);
@@ -176,7 +176,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J4_EscapeAsksToRateThenToQuit ()
+	public void EscapeAsksToRateThenToQuit ()
 	{
 		GameObject rate = Obj ("rateUs"), exit = Obj ("exit");
 		rate.AddComponent<rateUsdialoge> ();
@@ -203,7 +203,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J5_GooglePlaySignInAchievementsAndProgress ()
+	public void GooglePlaySignInAchievementsAndProgress ()
 	{
 		GameObject services = new GameObject ("services");
 		services.SetActive (false);
@@ -233,7 +233,7 @@ public class StartMenuTests : Scene
 	}
 
 	[Fact]
-	public void J6_InviteFriendsLogsInThenSendsTheAppRequest ()
+	public void InviteFriendsLogsInThenSendsTheAppRequest ()
 	{
 		InviteFriends invite = Make<InviteFriends> ("invite", 0f, 0f, i => i.button = Obj ("label"));
 		Click (invite);
